@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using UnityEngine.SocialPlatforms;
-using GoogleMobileAds.Api;
 using com.dorrivex.googleplay;
 
 public class bolum_sonu : MonoBehaviour {                                                                      
