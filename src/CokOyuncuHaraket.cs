@@ -33,10 +33,8 @@ public class CokOyuncuHaraket : MonoBehaviour
         }
     }
 
-    /// <summary>
-    /// Both sides drew the same kimm: the side whose participant id sorts first creates (1), the
-    /// other waits (0), and the new kimm is sent again.
-    /// </summary>
+    // Both sides drew the same kimm: the side whose participant id sorts first creates (1), the
+    // other waits (0), and the new kimm is sent again.
     public void masterof()
     {
         string ben = Multi.Instance.KendiniAl().ParticipantId;
@@ -73,10 +71,8 @@ public class CokOyuncuHaraket : MonoBehaviour
         Yolla('w', birinciMi, zaman, z, true);
     }
 
-    /// <summary>
-    /// 13 bytes, as Multi.OnRealTimeMessageReceived reads them: the tag character, then three
-    /// floats at 1, 5 and 9.
-    /// </summary>
+    // 13 bytes, as Multi.OnRealTimeMessageReceived reads them: the tag character, then three
+    // floats at 1, 5 and 9.
     void Yolla(char tip, float x, float y, float z, bool guvenilir)
     {
         byte[] mesaj = new byte[13];

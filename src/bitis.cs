@@ -6,10 +6,8 @@ public class bitis : MonoBehaviour
 
 	public Transform Kaybettiniz;
 
-	/// <summary>
-	/// The ground below the track: the local player's car falling onto it loses the race once and
-	/// tells the other side that it won.
-	/// </summary>
+	// The ground below the track: the local player's car falling onto it loses the race once and
+	// tells the other side that it won.
 	void OnTriggerEnter(Collider other)
 	{
 		if (once && other.transform.root.CompareTag("birinci"))

@@ -833,21 +833,21 @@ public class mainMenu1 : MonoBehaviour {
                 kontrol_obje_anti.GetChild(2).gameObject.SetActive(false);
                 kontrol_obje_anti.GetChild(3).gameObject.SetActive(false);
             }
-            if (PlayerPrefs.GetInt("anti") == 1)
+            if (PlayerPrefs.GetInt("anti") == 2)
             {
                 kontrol_obje_anti.GetChild(1).gameObject.SetActive(true);
                 kontrol_obje_anti.GetChild(0).gameObject.SetActive(false);
                 kontrol_obje_anti.GetChild(2).gameObject.SetActive(false);
                 kontrol_obje_anti.GetChild(3).gameObject.SetActive(false);
             }
-            if (PlayerPrefs.GetInt("anti") == 2)
+            if (PlayerPrefs.GetInt("anti") == 4)
             {
                 kontrol_obje_anti.GetChild(2).gameObject.SetActive(true);
                 kontrol_obje_anti.GetChild(1).gameObject.SetActive(false);
                 kontrol_obje_anti.GetChild(0).gameObject.SetActive(false);
                 kontrol_obje_anti.GetChild(3).gameObject.SetActive(false);
             }
-            if (PlayerPrefs.GetInt("anti") == 3)
+            if (PlayerPrefs.GetInt("anti") == 8)
             {
                 kontrol_obje_anti.GetChild(3).gameObject.SetActive(true);
                 kontrol_obje_anti.GetChild(1).gameObject.SetActive(false);
@@ -900,22 +900,22 @@ public class mainMenu1 : MonoBehaviour {
                 kontrol_kamera_mesafe.GetChild(1).gameObject.SetActive(false);
                 kontrol_kamera_mesafe.GetChild(0).gameObject.SetActive(false);
             }
-            if (PlayerPrefs.GetInt("efekt") == 0)
+            if (PlayerPrefs.GetInt("Particles") == 0)
             {
                 kontrol_kamera_particles.GetChild(0).gameObject.SetActive(true);
                 kontrol_kamera_particles.GetChild(1).gameObject.SetActive(false);
             }
-            if (PlayerPrefs.GetInt("efekt") == 1)
+            if (PlayerPrefs.GetInt("Particles") == 1)
             {
                 kontrol_kamera_particles.GetChild(1).gameObject.SetActive(true);
                 kontrol_kamera_particles.GetChild(0).gameObject.SetActive(false);
             }
-            if (PlayerPrefs.GetInt("titresim") == 0)
+            if (PlayerPrefs.GetInt("Titresim") == 0)
             {
                 kontrol_kamera_titresim.GetChild(0).gameObject.SetActive(true);
                 kontrol_kamera_titresim.GetChild(1).gameObject.SetActive(false);
             }
-            if (PlayerPrefs.GetInt("titresim") == 1)
+            if (PlayerPrefs.GetInt("Titresim") == 1)
             {
                 kontrol_kamera_titresim.GetChild(1).gameObject.SetActive(true);
                 kontrol_kamera_titresim.GetChild(0).gameObject.SetActive(false);

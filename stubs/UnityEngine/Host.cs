@@ -80,6 +80,11 @@ namespace UnityEngine
             Application.loadedLevel = 0;
             Purchasing.StoreHost.Reset();
             Heyzap.HZAdSlot.ResetAll();
+            Heyzap.HZBannerAd.Hide();
+            LocalNotification.Scheduled.Clear();
+            AudioListener.volume = 1f;
+            QualitySettings.SetQualityLevel(0);
+            GooglePlayGames.Opponent.Reset();
         }
 
         internal static void LoadScene(int index)
