@@ -950,7 +950,7 @@ public class mainMenu1 : MonoBehaviour {
         }
         else if (Ekran == 2 && DevamDegeri == 1)
         {
-            PlayerPrefs.SetInt("oyun_modu", 3);
+            PlayerPrefs.SetInt("oyun_modu", 4);
             SceneManager.LoadScene(9);
             Ekran++;
 
@@ -973,7 +973,7 @@ public class mainMenu1 : MonoBehaviour {
         }
         else if (Ekran == 3 && DevamDegeri == 2)
         {
-            PlayerPrefs.SetInt("oyun_modu", 5);
+            PlayerPrefs.SetInt("oyun_modu", 6);
             SceneManager.LoadScene(9);
             
         }
@@ -996,7 +996,7 @@ public class mainMenu1 : MonoBehaviour {
         }
         else if (Ekran == 3 && DevamDegeri == 0)
         {
-            PlayerPrefs.SetInt("oyun_modu",1);
+            PlayerPrefs.SetInt("oyun_modu",2);
             for(int i = 0; i < 36; i++)
             {
                 if (PlayerPrefs.GetInt("Seviye") == i)

@@ -436,7 +436,7 @@ public class AnaMenuTestleri
         m.level_yukleme(1);
         for (int i = 0; i < 3 && Application.loadedLevel != 9; i++) m.DevamEtt();
         Assert.Equal(9, Application.loadedLevel);
-        Assert.Equal(1, PlayerPrefs.GetInt("oyun_modu"));
+        Assert.Equal(2, PlayerPrefs.GetInt("oyun_modu"));
         Assert.Equal(1, PlayerPrefs.GetInt("Seviye"));
     }
 
@@ -445,8 +445,8 @@ public class AnaMenuTestleri
     {
         (Action<mainMenu1> sec, int mod)[] modlar =
         {
-            (m => m.ZamanaKarsi(), 3),
-            (m => m.SerbestMod(), 5),
+            (m => m.ZamanaKarsi(), 4),
+            (m => m.SerbestMod(), 6),
             (m => m.Multiplayer(), 8),
         };
         foreach (var mod in modlar)
