@@ -90,6 +90,7 @@ public class Multi : MonoBehaviour, RealTimeMultiplayerListener
     // Use this for initialization
     void Start()
     {
+        sInstance = this;
 
         // The configuration with the invitation delegate has to be initialized and activated
         // before sign-in, so that invitations are routed to OnInvitationReceived.
@@ -198,7 +199,6 @@ public class Multi : MonoBehaviour, RealTimeMultiplayerListener
                     panel_loading.gameObject.SetActive(true);
                     PlayerPrefs.SetInt("Money", PlayerPrefs.GetInt("Money") - 2000);
 
-                    sInstance = new Multi();
                     PlayGamesPlatform.Instance.RealTime.CreateQuickGame(1, 1, 0, sInstance);
             }
        
