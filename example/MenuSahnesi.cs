@@ -19,7 +19,7 @@ public static partial class SahneKurucu
             arac.power = 40 + 5 * i; arac.suspantion = 30 + 5 * i; arac.friction = 20 + 5 * i; arac.fren = 10 + 5 * i;
             arac.kacKac = new[] { 10, 20, 30 };
             arac.ucret = new[] { 1000, 2000, 3000 };
-            arac.money = 10000 * (i + 1);
+            arac.money = i == 3 ? 5000 : 10000 * (i + 1); // truck 3 is the one a fresh profile can buy
             arac.gameObject.SetActive(true);
         }
         menu.level_button = new Transform[36];

@@ -47,30 +47,20 @@ namespace Heyzap
 
     public static class HZVideoAd
     {
-        public delegate void AdDisplayListener(string state, string tag);
         static readonly HZAdSlot slot = new HZAdSlot(false);
 
         public static void Fetch() { slot.Fetch(); }
         public static bool IsAvailable() { return slot.IsAvailable(); }
         public static void Show() { slot.Show(); }
-        public static void SetDisplayListener(AdDisplayListener listener)
-        {
-            slot.listener = listener == null ? null : new Action<string, string>(listener);
-        }
     }
 
     public static class HZInterstitialAd
     {
-        public delegate void AdDisplayListener(string state, string tag);
         static readonly HZAdSlot slot = new HZAdSlot(false);
 
         public static void Fetch() { slot.Fetch(); }
         public static bool IsAvailable() { return slot.IsAvailable(); }
         public static void Show() { slot.Show(); }
-        public static void SetDisplayListener(AdDisplayListener listener)
-        {
-            slot.listener = listener == null ? null : new Action<string, string>(listener);
-        }
     }
 
     public static class HZIncentivizedAd
