@@ -2,7 +2,6 @@
 // invitations), and the multiplayer race scene (10), whose objects Multi finds by tag once the
 // room's messages arrive.
 using UnityEngine;
-using UnityEngine.Rendering;
 using UnityEngine.UI;
 
 public static partial class SahneKurucu
@@ -58,11 +57,9 @@ public static partial class SahneKurucu
             GameObject rakip = new GameObject("Rakip" + i);
             rakip.transform.SetParent(y.Rakipler, false);
             rakip.SetActive(false);
-            GameObject govde = new GameObject("Govde", typeof(BoxCollider), typeof(MPIkinciOyuncu));
+            Transform govde = Parca("Govde", rakip.transform, typeof(BoxCollider), typeof(MPIkinciOyuncu));
             govde.tag = "rakip";
-            govde.transform.SetParent(rakip.transform, false);
-            new GameObject("Bayrak").transform.SetParent(govde.transform, false);
-            govde.transform.GetChild(0).gameObject.SetActive(false);
+            Parca("Bayrak", govde).gameObject.SetActive(false);
         }
         y.BasPos = new GameObject("BasPos").transform;
         y.BasPos.tag = "basPos";
@@ -104,7 +101,11 @@ public static partial class SahneKurucu
         y.Yerdus = Betik<bitis>("Yerdus", null, "yerdus");
         y.Yerdus.Kaybettiniz = y.Kaybettin.transform;
 
-        y.Ayarlar = CokOyuncuKamerasi(kamyonlar);
+        // The main camera: sahne_ayarlar in mode 8 drives the truck in arac_noktalar.
+        y.Ayarlar = YarisKamerasi();
+        y.Ayarlar.arac_noktalar = kamyonlar;
+        Doldur(y.Ayarlar, 2, 1);
+        HavaKapali(y.Ayarlar);
         Ac(y.Ben, y.Yerdus, y.Ayarlar);
         return y;
     }
@@ -113,43 +114,13 @@ public static partial class SahneKurucu
     static Transform Kamyon(string ad, Transform ebeveyn)
     {
         truckk_yeni kamyon = Betik<truckk_yeni>(ad, ebeveyn);
-        GameObject govde = new GameObject("Govde", typeof(BoxCollider), typeof(Rigidbody), typeof(OnColl));
-        govde.transform.SetParent(kamyon.transform, false);
-        GameObject kasa = new GameObject("Kasa");
-        kasa.transform.SetParent(govde.transform, false);
-        new GameObject("Bayrak").transform.SetParent(kasa.transform, false);
+        Transform govde = Parca("Govde", kamyon.transform, typeof(BoxCollider), typeof(Rigidbody), typeof(OnColl));
+        Parca("Bayrak", Parca("Kasa", govde));
         kamyon.Wheels = new Transform[2];
-        for (int i = 0; i < 2; i++)
-        {
-            kamyon.Wheels[i] = new GameObject("Teker" + i, typeof(Rigidbody), typeof(ConfigurableJoint)).transform;
-            kamyon.Wheels[i].SetParent(kamyon.transform, false);
-        }
+        for (int i = 0; i < 2; i++) kamyon.Wheels[i] = Parca("Teker" + i, kamyon.transform, typeof(Rigidbody), typeof(ConfigurableJoint));
         kamyon.WheelsSteering = kamyon.Wheels;
-        kamyon.MainMesh = govde.transform;
+        kamyon.MainMesh = govde;
         Doldur(kamyon, 0, 0, 1);
         return kamyon.transform;
-    }
-
-    // The main camera with sahne_ayarlar (mode 8 drives the truck in arac_noktalar), its camera
-    // scripts and the weather and light objects, which start hidden.
-    static sahne_ayarlar CokOyuncuKamerasi(Transform[] kamyonlar)
-    {
-        sahne_ayarlar ayar = Betik<sahne_ayarlar>("Main Camera", null, "MainCamera");
-        foreach (System.Type t in new[] { typeof(Camera), typeof(AudioSource), typeof(bl_CameraOrbit), typeof(RCCCarCamera), typeof(RCCCamManager), typeof(DinamikFriction) })
-            ayar.gameObject.AddComponent(t);
-        ayar.arac_noktalar = kamyonlar;
-        ayar.ambient_mode = new AmbientMode[8];
-        ayar.fog_mode = new FogMode[8];
-        ayar.ambient_intensity = new float[8];
-        ayar.fog_density = new float[8];
-        ayar.ambientSkyColor = new Color32[8];
-        ayar.ambientEquatorColor = new Color32[8];
-        ayar.ambientGroundColor = new Color32[8];
-        ayar.fog_color = new Color32[8];
-        Doldur(ayar, 2, 1);
-        foreach (GameObject g in new[] { ayar.snow, ayar.rain, ayar.sun_light, ayar.rain_light, ayar.snow_light, ayar.fog_light,
-            ayar.night_light, ayar.night_rain_light, ayar.night_snow_light, ayar.night_fog_light })
-            g.SetActive(false);
-        return ayar;
     }
 }

@@ -16,6 +16,14 @@ public static partial class SahneKurucu
         return go;
     }
 
+    // A plain child object with the given components.
+    public static Transform Parca(string ad, Transform ebeveyn, params Type[] turler)
+    {
+        Transform t = new GameObject(ad, turler).transform;
+        t.SetParent(ebeveyn, false);
+        return t;
+    }
+
     // A script on a new object that stays inactive (no Awake yet) until Ac, so its fields can be set first.
     public static T Betik<T>(string ad, Transform ebeveyn = null, string etiket = "Untagged") where T : Component
     {

@@ -18,23 +18,7 @@ public static partial class SahneKurucu
         zemin.center = new Vector3(0f, -0.5f, 0f);
         zemin.size = new Vector3(2000f, 1f, 2000f);
 
-        sahne_ayarlar s = Betik<sahne_ayarlar>("Main Camera", null, "MainCamera");
-        GameObject kamera = s.gameObject;
-        kamera.AddComponent<Camera>();
-        kamera.AddComponent<AudioSource>();
-        kamera.AddComponent<DinamikFriction>().zemin = new[] { new PhysicMaterial() };
-        kamera.AddComponent<bl_CameraOrbit>();
-        kamera.AddComponent<RCCCarCamera>();
-        kamera.AddComponent<RCCCamManager>();
-        kamera.AddComponent<odul_goster>();
-
-        // Light presets 0-3 day (clear, rain, snow, fog), 4-7 night; fog density 0.01 .. 0.08 tells them apart.
-        s.ambient_mode = new AmbientMode[8];
-        s.fog_mode = new FogMode[8];
-        s.ambient_intensity = new float[8];
-        s.fog_density = new float[8];
-        for (int i = 0; i < 8; i++) s.fog_density[i] = 0.01f * (i + 1);
-        s.fog_color = s.ambientSkyColor = s.ambientEquatorColor = s.ambientGroundColor = new Color32[8];
+        sahne_ayarlar s = YarisKamerasi();
 
         // Start 0 at the near end heading +z, start 1 at the far end heading back.
         s.Bas_konum = new[] { new GameObject("Baslangic").transform, new GameObject("Bitis").transform };
@@ -83,11 +67,11 @@ public static partial class SahneKurucu
         s.agac = new GameObject("Agaclar").transform;
         Transform grup = new GameObject("AgacGrubu", typeof(Agac_SON)).transform;
         grup.SetParent(s.agac, false);
-        foreach (float z in new[] { 60f, 400f, -60f }) YarisParca("Agac", grup).position = new Vector3(0f, 0f, z);
+        foreach (float z in new[] { 60f, 400f, -60f }) Parca("Agac", grup).position = new Vector3(0f, 0f, z);
 
         Doldur(s, 0, 0, 4);
-        foreach (GameObject g in new[] { s.snow, s.rain, s.sun_light, s.rain_light, s.snow_light, s.fog_light, s.night_light,
-            s.night_rain_light, s.night_snow_light, s.night_fog_light, s.Panel_son, s.bg_Panel_son, s.panel_pause, s.bg_panel_pause,
+        HavaKapali(s);
+        foreach (GameObject g in new[] { s.Panel_son, s.bg_Panel_son, s.panel_pause, s.bg_panel_pause,
             s.gas, s.fren, s.sol, s.sag, s.direksiyon, s.vitesIleri, s.vitesGeri, s.ReklamPanel, s.KaybetPanel, s.Hile,
             s.izle_panel.gameObject, s.panel_geri_sayim.gameObject })
             g.SetActive(false);
@@ -107,50 +91,43 @@ public static partial class SahneKurucu
         return s;
     }
 
-    static Transform YarisParca(string ad, Transform ebeveyn, params Type[] turler)
-    {
-        Transform t = new GameObject(ad, turler).transform;
-        t.SetParent(ebeveyn, false);
-        return t;
-    }
-
     // A truck: the root holds truckk_yeni; child 0 is the body (Rigidbody, layer 9) with the hitch
     // (arac_noktalar, returned), its load (child 1) and the cab (child 2, ahead) with the cab camera's
     // anchor. Four wheels (the front two steer), the engine's sound points, exhaust and lights.
     static Transform YarisKamyonu(string ad, Transform direksiyon)
     {
         truckk_yeni t = Betik<truckk_yeni>(ad);
-        Transform govde = YarisParca("Govde", t.transform, typeof(Rigidbody), typeof(BoxCollider));
+        Transform govde = Parca("Govde", t.transform, typeof(Rigidbody), typeof(BoxCollider));
         govde.gameObject.layer = 9;
-        Transform baglanti = YarisParca("Baglanti", govde);
+        Transform baglanti = Parca("Baglanti", govde);
         baglanti.localPosition = new Vector3(0f, 0f, -3f);
-        YarisParca("Yuk", govde).gameObject.SetActive(false);
-        Transform kabin = YarisParca("Kabin", govde);
+        Parca("Yuk", govde).gameObject.SetActive(false);
+        Transform kabin = Parca("Kabin", govde);
         kabin.localPosition = new Vector3(0f, 1f, 2f);
-        YarisParca("KabinKamera", kabin);
+        Parca("KabinKamera", kabin);
 
         t.Wheels = new Transform[4];
         for (int i = 0; i < 4; i++)
         {
-            t.Wheels[i] = YarisParca("Teker" + i, t.transform, typeof(Rigidbody), typeof(ConfigurableJoint), typeof(IsGround));
+            t.Wheels[i] = Parca("Teker" + i, t.transform, typeof(Rigidbody), typeof(ConfigurableJoint), typeof(IsGround));
             t.Wheels[i].localPosition = new Vector3(i % 2 == 0 ? 1f : -1f, -1f, i < 2 ? 2f : -2f);
             t.Wheels[i].GetComponent<Rigidbody>().mass = 20f;
         }
         t.WheelsSteering = new[] { t.Wheels[0], t.Wheels[1] };
         t.MainMesh = govde;
-        t.idleSound = YarisParca("Rolanti", t.transform);
-        t.StartSound = YarisParca("Mars", t.transform);
-        t.HighSound = YarisParca("Yuksek", t.transform);
-        t.GearShiftSound = YarisParca("Vites", t.transform);
-        t.NormalSound = YarisParca("Normal", t.transform);
-        t.LowSound = YarisParca("Dusuk", t.transform);
-        t.StopSound = YarisParca("Dur", t.transform);
-        t.Gass = YarisParca("Duman", t.transform, typeof(ParticleSystem)).gameObject;
-        t.AraGass = YarisParca("Fan", t.transform, typeof(ParticleSystem)).gameObject;
-        t.Gass2 = YarisParca("Duman2", t.transform, typeof(ParticleSystem)).gameObject;
-        t.freenn = new[] { YarisParca("FrenIsigi", t.transform, typeof(LensFlare)).gameObject };
-        t.reversee = new[] { YarisParca("GeriIsigi", t.transform).gameObject };
-        t.isiklar = new[] { YarisParca("Far", t.transform).gameObject };
+        t.idleSound = Parca("Rolanti", t.transform);
+        t.StartSound = Parca("Mars", t.transform);
+        t.HighSound = Parca("Yuksek", t.transform);
+        t.GearShiftSound = Parca("Vites", t.transform);
+        t.NormalSound = Parca("Normal", t.transform);
+        t.LowSound = Parca("Dusuk", t.transform);
+        t.StopSound = Parca("Dur", t.transform);
+        t.Gass = Parca("Duman", t.transform, typeof(ParticleSystem)).gameObject;
+        t.AraGass = Parca("Fan", t.transform, typeof(ParticleSystem)).gameObject;
+        t.Gass2 = Parca("Duman2", t.transform, typeof(ParticleSystem)).gameObject;
+        t.freenn = new[] { Parca("FrenIsigi", t.transform, typeof(LensFlare)).gameObject };
+        t.reversee = new[] { Parca("GeriIsigi", t.transform).gameObject };
+        t.isiklar = new[] { Parca("Far", t.transform).gameObject };
         t.reversee[0].SetActive(false);
         t.isiklar[0].SetActive(false);
         t.Direk = direksiyon;
@@ -176,22 +153,47 @@ public static partial class SahneKurucu
     static Transform YarisDorsesi(string ad, int no)
     {
         Transform kok = new GameObject(ad).transform;
-        Transform govde = YarisParca("Govde", kok, typeof(Rigidbody));
-        Transform arka = YarisParca("Arka", govde);
+        Transform govde = Parca("Govde", kok, typeof(Rigidbody));
+        Transform arka = Parca("Arka", govde);
         arka.localPosition = new Vector3(0f, 0f, -8f);
-        Transform yuk = YarisParca("Yuk", YarisParca("Kasa", govde));
-        for (int i = 0; i < 4; i++) YarisParca("Yuk" + i, yuk);
+        Transform yuk = Parca("Yuk", Parca("Kasa", govde));
+        for (int i = 0; i < 4; i++) Parca("Yuk" + i, yuk);
         yuk.gameObject.SetActive(false);
-        YarisParca("Tekerler", kok);
+        Parca("Tekerler", kok);
         if (no > 14 && no < 24)
         {
-            for (int i = 0; i < 4; i++) arka = YarisParca("Ceki" + i, arka);
+            for (int i = 0; i < 4; i++) arka = Parca("Ceki" + i, arka);
             arka.gameObject.AddComponent<ConfigurableJoint>();
         }
-        else if (no > 8 && no < 12) YarisParca("Ceki", YarisParca("CekiKolu", kok), typeof(ConfigurableJoint));
+        else if (no > 8 && no < 12) Parca("Ceki", Parca("CekiKolu", kok), typeof(ConfigurableJoint));
         else govde.gameObject.AddComponent<ConfigurableJoint>();
         kok.gameObject.SetActive(false);
         return govde;
+    }
+
+    // The race's main camera (scenes 9 and 10): sahne_ayarlar with the camera scripts it calls and its
+    // light presets 0-3 day (clear, rain, snow, fog), 4-7 night; fog density 0.01 .. 0.08 tells them apart.
+    static sahne_ayarlar YarisKamerasi()
+    {
+        sahne_ayarlar s = Betik<sahne_ayarlar>("Main Camera", null, "MainCamera");
+        foreach (Type t in new[] { typeof(Camera), typeof(AudioSource), typeof(bl_CameraOrbit), typeof(RCCCarCamera), typeof(RCCCamManager), typeof(odul_goster) })
+            s.gameObject.AddComponent(t);
+        s.gameObject.AddComponent<DinamikFriction>().zemin = new[] { new PhysicMaterial() };
+        s.ambient_mode = new AmbientMode[8];
+        s.fog_mode = new FogMode[8];
+        s.ambient_intensity = new float[8];
+        s.fog_density = new float[8];
+        for (int i = 0; i < 8; i++) s.fog_density[i] = 0.01f * (i + 1);
+        s.fog_color = s.ambientSkyColor = s.ambientEquatorColor = s.ambientGroundColor = new Color32[8];
+        return s;
+    }
+
+    // The weather and lights start hidden; the race shows the ones it picks.
+    static void HavaKapali(sahne_ayarlar s)
+    {
+        foreach (GameObject g in new[] { s.snow, s.rain, s.sun_light, s.rain_light, s.snow_light, s.fog_light,
+            s.night_light, s.night_rain_light, s.night_snow_light, s.night_fog_light })
+            g.SetActive(false);
     }
 
     static GameObject YarisKontrolNoktasi(string ad, float z)
@@ -200,9 +202,9 @@ public static partial class SahneKurucu
         c.transform.position = new Vector3(3f, 0f, z);
         c.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
         c.gameObject.AddComponent<AudioSource>();
-        Transform direk = YarisParca("Direk", c.transform);
-        YarisParca("Taban", direk);
-        YarisParca("Isik", direk, typeof(Renderer)).GetComponent<Renderer>().materials = new[] { new Material(), new Material() };
+        Transform direk = Parca("Direk", c.transform);
+        Parca("Taban", direk);
+        Parca("Isik", direk, typeof(Renderer)).GetComponent<Renderer>().materials = new[] { new Material(), new Material() };
         return c.gameObject;
     }
 
