@@ -6,11 +6,12 @@ using UnityEngine.UI;
 
 public static partial class SahneKurucu
 {
-    // Multi in the menu: the news line, the search panel (its children 4 and 5 swap while leaving),
-    // the player's card (avatar, name in child 0), the invitation icon and the language object
-    // that holds the invitation text.
+    // Multi in the main menu: the news line, the search panel (its children 4 and 5 swap while
+    // leaving), the player's card (avatar, name in child 0), the invitation icon, and the menu's own
+    // language object (ItemLoader), which holds the invitation text.
     public static Multi CokOyuncuMenusu()
     {
+        mainMenu1 menu = AnaMenu();
         Multi multi = Betik<Multi>("Multi");
         multi.Haber = Dugum("Haber").GetComponent<Text>();
         multi.panel_loading = Dugum("EsAraniyor", null, 6, 1).transform;
@@ -18,9 +19,7 @@ public static partial class SahneKurucu
         multi.Kulanici = Dugum("Kullanici", null, 1, 1).transform;
         multi.Kulanici.gameObject.AddComponent<RawImage>();
         multi.DavetIconu = Dugum("DavetIkonu").GetComponent<Image>();
-        ItemLoader dil = Betik<ItemLoader>("ItemLoader");
-        dil.davetalindi = "Davet alindi";
-        multi.xLm = dil.gameObject;
+        multi.xLm = menu.xlmmm;
         Ac(multi);
         return multi;
     }
@@ -38,22 +37,22 @@ public static partial class SahneKurucu
         public bitis Yerdus;                // tag "yerdus": the ground below the track
     }
 
-    // Scene 10. A car (either side's) is car/govde/kasa/bayrak: the body carries the collider and
-    // the flag is three levels down. This side's cars are trucks with OnColl on the body and hold
-    // their flag at start; the opponent's bodies (tag "rakip") carry MPIkinciOyuncu. The canvas
-    // holds the HUD (win panel at 36 with multi_kazan, lose panel at 38), the create panel and
-    // the wait panel.
-    public static CokOyuncuYaris CokOyuncuYarisi(int arabaSayisi = 3, int levelSayisi = 4)
+    // Scene 10. Either side has a car for each of the 16 trucks the garage can choose. This side's
+    // are the race scene's trucks (YarisHud) with OnColl on the body, the flag on the hitch (three
+    // levels under the truck) and the cab anchor at body/child 2/child 0; they hold their flag at
+    // start. The opponent's are car/govde/bayrak, the bodies (tag "rakip") carrying MPIkinciOyuncu.
+    // The canvas holds the HUD (win panel at 36 with multi_kazan, lose panel at 38, then the wheel,
+    // the engine panel and the loading-ad panel, which shows as the race loads), the create panel
+    // and the wait panel.
+    public static CokOyuncuYaris CokOyuncuYarisi(int levelSayisi = 4)
     {
         CokOyuncuYaris y = new CokOyuncuYaris();
         y.Ben = Betik<CokOyuncuHaraket>("Birinci", null, "birinci");
         GameObject rakipler = new GameObject("Ikinci");
         rakipler.tag = "ikinci";
         y.Rakipler = rakipler.transform;
-        Transform[] kamyonlar = new Transform[arabaSayisi];
-        for (int i = 0; i < arabaSayisi; i++)
+        for (int i = 0; i < 16; i++)
         {
-            kamyonlar[i] = Kamyon("Arac" + i, y.Ben.transform);
             GameObject rakip = new GameObject("Rakip" + i);
             rakip.transform.SetParent(y.Rakipler, false);
             rakip.SetActive(false);
@@ -77,6 +76,15 @@ public static partial class SahneKurucu
         y.KurPaneli = Dugum("KurPaneli", canvas.transform);
         y.BeklePaneli = Dugum("BeklePaneli", canvas.transform);
         foreach (GameObject p in new[] { y.Kazandin, y.Kaybettin, y.KurPaneli, y.BeklePaneli }) p.SetActive(false);
+        y.Ayarlar = YarisKamerasi();
+        Transform[] baglantilar = YarisHud(y.Ayarlar, hud, y.Ben.transform);
+        y.Ayarlar.arac_noktalar = new Transform[16];
+        for (int i = 0; i < 16; i++)
+        {
+            y.Ayarlar.arac_noktalar[i] = baglantilar[i].parent.parent;
+            baglantilar[i].parent.gameObject.AddComponent<OnColl>();
+            Parca("Bayrak", baglantilar[i]);
+        }
 
         y.Leveller = new GameObject("Leveller").transform;
         y.Leveller.tag = "leveller";
@@ -101,26 +109,10 @@ public static partial class SahneKurucu
         y.Yerdus = Betik<bitis>("Yerdus", null, "yerdus");
         y.Yerdus.Kaybettiniz = y.Kaybettin.transform;
 
-        // The main camera: sahne_ayarlar in mode 8 drives the truck in arac_noktalar.
-        y.Ayarlar = YarisKamerasi();
-        y.Ayarlar.arac_noktalar = kamyonlar;
+        // The main camera: sahne_ayarlar in mode 8 drives the truck itself (arac_noktalar).
         Doldur(y.Ayarlar, 2, 1);
         HavaKapali(y.Ayarlar);
         Ac(y.Ben, y.Yerdus, y.Ayarlar);
         return y;
-    }
-
-    // This side's truck, inactive until CokOyuncuHaraket shows the chosen one.
-    static Transform Kamyon(string ad, Transform ebeveyn)
-    {
-        truckk_yeni kamyon = Betik<truckk_yeni>(ad, ebeveyn);
-        Transform govde = Parca("Govde", kamyon.transform, typeof(BoxCollider), typeof(Rigidbody), typeof(OnColl));
-        Parca("Bayrak", Parca("Kasa", govde));
-        kamyon.Wheels = new Transform[2];
-        for (int i = 0; i < 2; i++) kamyon.Wheels[i] = Parca("Teker" + i, kamyon.transform, typeof(Rigidbody), typeof(ConfigurableJoint));
-        kamyon.WheelsSteering = kamyon.Wheels;
-        kamyon.MainMesh = govde;
-        Doldur(kamyon, 0, 0, 1);
-        return kamyon.transform;
     }
 }

@@ -1,6 +1,6 @@
-// The main menu scene (0) as the host builds it: mainMenu1 with its seven trucks under Araclar and
-// its 36 level buttons, ItemLoader with the headline text (Haberler), the main camera with the music,
-// and the menu's smaller scripts (shop, ads, licence slots, pay panel, multiplayer buttons).
+// The main menu scene (0) as the host builds it: mainMenu1 with its seven trucks under Araclar (hidden
+// until the garage shows one) and its 36 level buttons, ItemLoader with the headline text (Haberler),
+// the main camera with the music, and the menu's smaller scripts (shop, ads, licence slots, pay panel, multiplayer buttons).
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -20,7 +20,6 @@ public static partial class SahneKurucu
             arac.kacKac = new[] { 10, 20, 30 };
             arac.ucret = new[] { 1000, 2000, 3000 };
             arac.money = i == 3 ? 5000 : 10000 * (i + 1); // truck 3 is the one a fresh profile can buy
-            arac.gameObject.SetActive(true);
         }
         menu.level_button = new Transform[36];
         for (int i = 0; i < 36; i++) menu.level_button[i] = Dugum("Level" + (i + 1), null, 4, 1).transform;

@@ -27,10 +27,7 @@ public static partial class SahneKurucu
         s.Bas_konum[1].rotation = Quaternion.Euler(0f, 180f, 0f);
 
         Transform hud = Dugum("HUD").transform;
-        s.direksiyon = Dugum("Direksiyon", hud);
-        s.direksiyon.AddComponent<SteeringWheel>();
-        s.arac_noktalar = new Transform[16];
-        for (int i = 0; i < 16; i++) s.arac_noktalar[i] = YarisKamyonu("Kamyon" + i, s.direksiyon.transform);
+        s.arac_noktalar = YarisHud(s, hud, null);
         s.dorseler = new Transform[25];
         for (int i = 0; i < 25; i++) s.dorseler[i] = YarisDorsesi("Dorse" + i, i);
         s.ek_dorseler = new Transform[7];
@@ -51,14 +48,6 @@ public static partial class SahneKurucu
         s.KaybetPanel = Dugum("KaybetPanel", hud);
         s.kaybet_panel = s.KaybetPanel.transform;
         s.panel_geri_sayim = Dugum("GeriSayim", hud, 2, 1).transform;
-        // The engine button's panel: its hint (child 1/0) grows the bar (calistirpanel) that shows the controls.
-        s.calistir_panel = Dugum("CalistirPanel", hud, 2, 1);
-        GameObject ipucu = Dugum("Ipucu", s.calistir_panel.transform.GetChild(1));
-        Dugum("Dolum", ipucu.transform).AddComponent<calistirpanel>();
-        ipucu.SetActive(false);
-        // The loading-ad panel: loadingAdsPanel fills a bar inside it, then hides it.
-        s.ReklamPanel = Dugum("ReklamPanel", hud);
-        Dugum("Dolum", s.ReklamPanel.transform).AddComponent<loadingAdsPanel>();
 
         s.Oyun_bitis_bit = YarisBitisi("Oyun_bitis_bit", 400f, s);
         s.Oyun_bitis_bas = YarisBitisi("Oyun_bitis_bas", 0f, s);
@@ -91,12 +80,33 @@ public static partial class SahneKurucu
         return s;
     }
 
+    // What the HUD of both race scenes (9 and 10) holds: the on-screen wheel, the 16 trucks it steers
+    // (put under `kamyonlar`; their hitches are returned), the engine button's panel, whose hint
+    // (child 1/0) grows the bar (calistirpanel) that shows the controls, and the loading-ad panel,
+    // whose bar (loadingAdsPanel, odul_goster) fills, shows an ad and hides the panel.
+    static Transform[] YarisHud(sahne_ayarlar s, Transform hud, Transform kamyonlar)
+    {
+        s.direksiyon = Dugum("Direksiyon", hud);
+        s.direksiyon.AddComponent<SteeringWheel>();
+        Transform[] baglantilar = new Transform[16];
+        for (int i = 0; i < 16; i++) baglantilar[i] = YarisKamyonu("Kamyon" + i, s.direksiyon.transform, kamyonlar);
+        s.calistir_panel = Dugum("CalistirPanel", hud, 2, 1);
+        GameObject ipucu = Dugum("Ipucu", s.calistir_panel.transform.GetChild(1));
+        Dugum("Dolum", ipucu.transform).AddComponent<calistirpanel>();
+        ipucu.SetActive(false);
+        s.ReklamPanel = Dugum("ReklamPanel", hud);
+        GameObject dolum = Dugum("Dolum", s.ReklamPanel.transform);
+        dolum.AddComponent<loadingAdsPanel>();
+        dolum.AddComponent<odul_goster>();
+        return baglantilar;
+    }
+
     // A truck: the root holds truckk_yeni; child 0 is the body (Rigidbody, layer 9) with the hitch
     // (arac_noktalar, returned), its load (child 1) and the cab (child 2, ahead) with the cab camera's
     // anchor. Four wheels (the front two steer), the engine's sound points, exhaust and lights.
-    static Transform YarisKamyonu(string ad, Transform direksiyon)
+    static Transform YarisKamyonu(string ad, Transform direksiyon, Transform ebeveyn)
     {
-        truckk_yeni t = Betik<truckk_yeni>(ad);
+        truckk_yeni t = Betik<truckk_yeni>(ad, ebeveyn);
         Transform govde = Parca("Govde", t.transform, typeof(Rigidbody), typeof(BoxCollider));
         govde.gameObject.layer = 9;
         Transform baglanti = Parca("Baglanti", govde);

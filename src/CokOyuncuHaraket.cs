@@ -24,10 +24,11 @@ public class CokOyuncuHaraket : MonoBehaviour
 
     void Update()
     {
-        // Position and rotation go unreliable every frame until this side finishes or falls.
+        // The body's (child 0, the part that drives) position and rotation go unreliable every
+        // frame until this side finishes or falls.
         if (yarisBasladi && !BitiseGeldimBool && !AsagiDustumBool)
         {
-            Transform arac = transform.GetChild((int)araba);
+            Transform arac = transform.GetChild((int)araba).GetChild(0);
             Yolla('p', arac.position.x, arac.position.y, arac.position.z, false);
             Yolla('r', arac.eulerAngles.x, arac.eulerAngles.y, arac.eulerAngles.z, false);
         }
@@ -51,7 +52,7 @@ public class CokOyuncuHaraket : MonoBehaviour
 
     public void İkinci()
     {
-        Transform arac = transform.GetChild((int)araba);
+        Transform arac = transform.GetChild((int)araba).GetChild(0);
         Yolla('s', arac.position.x, arac.position.y, arac.position.z, true);
         yarisBasladi = true;
     }

@@ -168,13 +168,6 @@ public class bolum_sonu : MonoBehaviour {
 
         toplam_yuk = PlayerPrefs.GetInt("toplam_yuk");
 
-        // yuk_yuzdesi is computed from kalan_yuk before this trigger refreshes it at line 163, so
-        // on the first entry it uses the field's value from before this pass, which is 0 unless
-        // something earlier in the run set it. A toplam_yuk of 0 (the key missing from
-        // PlayerPrefs) makes this integer division throw DivideByZeroException and ends the
-        // handler before the panel shows.
-        yuk_yuzdesi = ((100 * kalan_yuk) / toplam_yuk);
-
         Camera.main.GetComponent<sahne_ayarlar> ().Panel_son.SetActive (true);
         // kontrol is set to false after any of modes 2, 4 or 6 pays out, so later trigger entries
         // re-show the panel but never pay money, gold or unlock again. Any other oyun_modu leaves
@@ -195,6 +188,9 @@ public class bolum_sonu : MonoBehaviour {
             // Reading back the value just stored keeps the field and PlayerPrefs equal; modes 4
             // and 6 read it again from PlayerPrefs.
             kalan_yuk = PlayerPrefs.GetInt("kalan_yuk");
+            // The cargo percentage uses the cargo just read. A toplam_yuk of 0 (the key missing
+            // from PlayerPrefs) makes this integer division throw DivideByZeroException.
+            yuk_yuzdesi = ((100 * kalan_yuk) / toplam_yuk);
 
             if (PlayerPrefs.GetInt("oyun_modu") == 2)
             {
@@ -210,6 +206,8 @@ public class bolum_sonu : MonoBehaviour {
                         // the tenfold smaller table in the else branch.
                         if (PlayerPrefs.GetInt("level") > PlayerPrefs.GetInt("lock"))
                         {
+                            // Only the gold levels below set kazan_gold.
+                            PlayerPrefs.SetInt("kazan_gold", 0);
                             #region Miktar
                             // Level 0 is bumped to 1 in storage so the reward table below pays
                             // level 1's amount. The loop index i stays 0, so the next pass (i = 1)
@@ -245,13 +243,11 @@ public class bolum_sonu : MonoBehaviour {
                             }
                             else if (PlayerPrefs.GetInt("level") == 7)
                             {
-                                // Children 6 and 7 show the gold reward. Child 7's text is set
-                                // from kazan_gold before the new amount is stored, so it shows the
-                                // previous gold value while line 358 adds the new one.
+                                // Children 6 and 7 show the gold reward this level pays.
                                 Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(6).gameObject.SetActive(true);
                                 Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).gameObject.SetActive(true);
-                                Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).GetComponent<Text>().text = PlayerPrefs.GetInt("kazan_gold").ToString();
                                 PlayerPrefs.SetInt("kazan_gold", 4);
+                                Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).GetComponent<Text>().text = PlayerPrefs.GetInt("kazan_gold").ToString();
                                 PlayerPrefs.SetInt("kazanilan", 7000);//7000
                             }
                             else if (PlayerPrefs.GetInt("level") == 8)
@@ -274,8 +270,8 @@ public class bolum_sonu : MonoBehaviour {
                             {
                                 Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(6).gameObject.SetActive(true);
                                 Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).gameObject.SetActive(true);
-                                Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).GetComponent<Text>().text = PlayerPrefs.GetInt("kazan_gold").ToString();
                                 PlayerPrefs.SetInt("kazan_gold", 6);
+                                Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).GetComponent<Text>().text = PlayerPrefs.GetInt("kazan_gold").ToString();
                                 PlayerPrefs.SetInt("kazanilan", 11000);//11000
                             }
                             else if (PlayerPrefs.GetInt("level") == 13)
@@ -298,16 +294,15 @@ public class bolum_sonu : MonoBehaviour {
                             {
                                 Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(6).gameObject.SetActive(true);
                                 Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).gameObject.SetActive(true);
-                                Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).GetComponent<Text>().text = PlayerPrefs.GetInt("kazan_gold").ToString();
                                 PlayerPrefs.SetInt("kazan_gold", 8);
+                                Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).GetComponent<Text>().text = PlayerPrefs.GetInt("kazan_gold").ToString();
                                 PlayerPrefs.SetInt("kazanilan", 14000);//14000
                             }
                             else if (PlayerPrefs.GetInt("level") == 18)
                             {
                                 // Level 18 gives the rope item instead of gold: the text shows the
                                 // Halat string and child 0 of the label, hidden here, is not
-                                // shown. kazan_gold stays at whatever was stored last and is still
-                                // added to Gold at line 358.
+                                // shown.
                                 PlayerPrefs.SetInt("halat_satin_alindi", 1);
                                 Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(6).gameObject.SetActive(true);
                                 Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).gameObject.SetActive(true);
@@ -327,8 +322,8 @@ public class bolum_sonu : MonoBehaviour {
                             {
                                 Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(6).gameObject.SetActive(true);
                                 Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).gameObject.SetActive(true);
-                                Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).GetComponent<Text>().text = PlayerPrefs.GetInt("kazan_gold").ToString();
                                 PlayerPrefs.SetInt("kazan_gold", 10);
+                                Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).GetComponent<Text>().text = PlayerPrefs.GetInt("kazan_gold").ToString();
                                 PlayerPrefs.SetInt("kazanilan", 60000);//60000
                             }
                             else if (PlayerPrefs.GetInt("level") == 22)
@@ -351,8 +346,8 @@ public class bolum_sonu : MonoBehaviour {
                             {
                                 Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(6).gameObject.SetActive(true);
                                 Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).gameObject.SetActive(true);
-                                Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).GetComponent<Text>().text = PlayerPrefs.GetInt("kazan_gold").ToString();
                                 PlayerPrefs.SetInt("kazan_gold", 12);
+                                Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).GetComponent<Text>().text = PlayerPrefs.GetInt("kazan_gold").ToString();
                                 PlayerPrefs.SetInt("kazanilan", 95000);//95000
                             }
                             else if (PlayerPrefs.GetInt("level") == 27)
@@ -375,8 +370,8 @@ public class bolum_sonu : MonoBehaviour {
                             {
                                 Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(6).gameObject.SetActive(true);
                                 Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).gameObject.SetActive(true);
-                                Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).GetComponent<Text>().text = PlayerPrefs.GetInt("kazan_gold").ToString();
                                 PlayerPrefs.SetInt("kazan_gold", 20);
+                                Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).GetComponent<Text>().text = PlayerPrefs.GetInt("kazan_gold").ToString();
                                 PlayerPrefs.SetInt("kazanilan", 123000);//123000
                             }
                             else if (PlayerPrefs.GetInt("level") == 32)
@@ -410,9 +405,8 @@ public class bolum_sonu : MonoBehaviour {
                             kazanc = ((int)Mathf.Ceil(PlayerPrefs.GetInt("kazanilan") * kalan_yuk / toplam_yuk)) + zaman;
                             kazanilan = PlayerPrefs.GetInt("Money") + kazanc;
                             PlayerPrefs.SetInt("Money", kazanilan);
-                            // Gold is topped up with the stored kazan_gold on every first-time
-                            // clear, not only on the levels that set it; the value set by the last
-                            // gold level carries over to the levels after it.
+                            // Gold is topped up with this level's kazan_gold (0 unless it is a
+                            // gold level).
                             int GoldMiktari = PlayerPrefs.GetInt("Gold") + PlayerPrefs.GetInt("kazan_gold");
                             PlayerPrefs.SetInt("Gold", GoldMiktari);
                             // lock counts the unlocked levels; it goes up by one on each

@@ -622,7 +622,7 @@ public class truckk_yeni : MonoBehaviour
                         }
                     }
                 }
-                // Manual upshifts stop at gear 3.
+                // Manual upshifts stop at gear 3; a refused press is dropped.
                 if (vitesArtir && currentGear < 3)
                 {
                     afterGear = currentGear;
@@ -630,8 +630,8 @@ public class truckk_yeni : MonoBehaviour
 
                     StartCoroutine(VitesAt(afterGear));
                     once = false;
-                    vitesArtir = false;
                 }
+                vitesArtir = false;
                 if (vitesDusur)
                 {
                     afterGear = currentGear;

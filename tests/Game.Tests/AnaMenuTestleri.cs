@@ -251,10 +251,10 @@ public class AnaMenuTestleri
 
         m.MyTrucks();
         Assert.Equal("70000", m.AracFiyati.text);
+        TekAracGorunur(m, 6);
         m.Saggg();
         Assert.Equal("10000", m.AracFiyati.text);
-        Assert.True(m.Araclar.GetChild(0).gameObject.activeSelf);
-        Assert.False(m.Araclar.GetChild(6).gameObject.activeSelf);
+        TekAracGorunur(m, 0);
         Assert.True(m.Varsayilann.gameObject.activeSelf);
         Host.Run(2f);
         Assert.Equal(40f, Genislik(m.Guc));
@@ -263,12 +263,21 @@ public class AnaMenuTestleri
         Assert.Equal(10f, Genislik(m.Freen));
 
         m.OtherTrucks();
-        Assert.Equal(5, m.SuAnkiDeger);
+        TekAracGorunur(m, 5);
         Assert.Equal("60000", m.AracFiyati.text);
         Assert.Equal("2000", m.gold_panel_satin_al.GetChild(1).GetComponent<Text>().text);
         m.Saggg();
-        Assert.Equal(1, m.SuAnkiDeger);
+        TekAracGorunur(m, 1);
         Assert.False(m.gold_panel_satin_al.gameObject.activeSelf);
+        m.Solll();
+        TekAracGorunur(m, 5);
+    }
+
+    // The garage shows the truck the menu is on, and only that one.
+    static void TekAracGorunur(mainMenu1 m, int arac)
+    {
+        Assert.Equal(arac, m.SuAnkiDeger);
+        for (int i = 0; i < m.Araclar.childCount; i++) Assert.Equal(i == arac, m.Araclar.GetChild(i).gameObject.activeSelf);
     }
 
     [Fact]

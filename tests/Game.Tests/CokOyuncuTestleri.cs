@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using GooglePlayGames;
 using GooglePlayGames.BasicApi.Multiplayer;
+using Heyzap;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -33,12 +34,12 @@ public class CokOyuncuTestleri
     // start (this side sends 'k' and 'm'). benimId sets who sorts first among the participants.
     static SahneKurucu.CokOyuncuYaris Kur(string benimId = "p_1")
     {
-        PlayerPrefs.SetInt("Money", 2000);
-        PlayerPrefs.SetInt("oyun_modu", 8);  // as the menu's Multiplayer choice leaves it
-        PlayerPrefs.SetInt("arac_no", 1);
         Opponent.LocalId = benimId;
         Multi menu = SahneKurucu.CokOyuncuMenusu();
         Host.Frame();
+        PlayerPrefs.SetInt("Money", 2000);
+        PlayerPrefs.SetInt("oyun_modu", 8);  // as the menu's Multiplayer choice leaves it
+        PlayerPrefs.SetInt("arac_no", 1);
         menu.EsBul();
         Opponent.Join();
         Host.Frame();
@@ -96,7 +97,7 @@ public class CokOyuncuTestleri
         multi.EsBulCi();
         Assert.Null(Opponent.Listener);
         Assert.Equal(2500, PlayerPrefs.GetInt("Money"));
-        Host.Run(1.1f);
+        Host.Run(1.2f);  // 1 s of the menu's clock, which runs at 0.9
         Assert.False(multi.panel_loading.gameObject.activeSelf);
 
         multi.EsBul();
@@ -107,11 +108,13 @@ public class CokOyuncuTestleri
     [Fact]
     public void J25_davet_ikonu_yakar_bildirir_otomatikte_kabul_edilir()
     {
+        PlayerPrefs.SetInt("emrex", 1);
+        PlayerPrefs.SetInt("dil", 1);  // Turkish chosen earlier
         Multi multi = SahneKurucu.CokOyuncuMenusu();
         Host.Frame();
         Invitation davet = Opponent.Invite();
         Assert.Equal(Color.red, multi.DavetIconu.color);
-        Assert.Equal("Davet alindi", LocalNotification.Scheduled.Single().message);
+        Assert.Equal("Bir oyun daveti aldınız!", LocalNotification.Scheduled.Single().message);
         Assert.Null(Opponent.AcceptedInvitation);
         multi.AcceptInox();
         Assert.Equal(davet.InvitationId, Opponent.AcceptedInvitation);
@@ -156,7 +159,7 @@ public class CokOyuncuTestleri
     }
 
     [Fact]
-    public void J27_k_rakibin_aracini_gosterir_p_r_tasir_yaris_p_r_yollar()
+    public void J27_k_rakibin_aracini_gosterir_p_r_tasir_surulen_govdenin_p_r_si_yollanir()
     {
         SahneKurucu.CokOyuncuYaris y = Odaya(kurucu: false);
         Assert.Equal(1f, Giden('k').Single()[0]);
@@ -174,10 +177,41 @@ public class CokOyuncuTestleri
         Assert.Empty(Giden('p'));
         y.Ben.transform.GetChild(1).position = new Vector3(3, 1, 4);
         Opponent.Send(M('a', 0));
-        Host.Frame();
         Assert.Equal(new[] { 3f, 1f, 4f }, Giden('s').Single());
-        Assert.Equal(new[] { 3f, 1f, 4f }, Giden('p').Last());
+        Opponent.Send(M('t', 1, 1, 0));
+
+        // Engine on and gas turn the wheels; the stand-in's plain physics has no ground contact,
+        // so the body is given the speed and heading the road would give it.
+        y.Ayarlar.CalistirDown();
+        Host.Frame();
+        y.Ayarlar.CalistirUp();
+        Host.Run(2.5f);
+        y.Ayarlar.GasDown();
+        Host.Run(1f);
+        truckk_yeni kamyon = y.Ben.transform.GetChild(1).GetComponent<truckk_yeni>();
+        Assert.True(kamyon.Basla);
+        Assert.True(kamyon.Wheels[0].GetComponent<Rigidbody>().angularVelocity.magnitude > 1f);
+        Govdem(y).rotation = Quaternion.Euler(0, 30, 0);
+        Govdem(y).GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 7);
+        Host.Run(1f);
+        Vector3 konum = Govdem(y).position;
+        Assert.True(konum.z > 6f);
+        Assert.Equal(new[] { konum.x, konum.y, konum.z }, Giden('p').Last());
+        Assert.Equal(30f, Giden('r').Last()[1], 3);
         Assert.Contains(Opponent.Sent, m => m.data[0] == 'r' && !m.reliable);
+    }
+
+    [Fact]
+    public void J23_sahne_10_reklam_paneli_dolar_reklam_ister_ve_kapanir()
+    {
+        SahneKurucu.CokOyuncuYaris y = Kur();
+        HZInterstitialAd.Fetch();
+        HZIncentivizedAd.Fetch();
+        Assert.True(y.Ayarlar.ReklamPanel.activeSelf);
+        Host.Run(5f);
+        Assert.False(y.Ayarlar.ReklamPanel.activeSelf);
+        // One of the two, chosen at random, was shown.
+        Assert.NotEqual(HZInterstitialAd.IsAvailable(), HZIncentivizedAd.IsAvailable());
     }
 
     [Fact]

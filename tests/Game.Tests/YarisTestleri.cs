@@ -221,6 +221,7 @@ public class YarisTestleri
         Transform sonuc = s.Panel_son.transform.GetChild(1);
         Assert.Equal("2000", Yazi(sonuc.GetChild(8)));
         Assert.Equal("2000", Yazi(sonuc.GetChild(11)));
+        Assert.Equal("100", Yazi(sonuc.GetChild(9)));
         Assert.Equal("2. level unlocked", Yazi(sonuc.GetChild(13)));
 
         PlayerPrefs.SetInt("check", 1);
@@ -240,14 +241,14 @@ public class YarisTestleri
         Bitir(s);
         Assert.Equal(new[] { 7000, 4, 7 }, new[] { PlayerPrefs.GetInt("Money"), PlayerPrefs.GetInt("Gold"), PlayerPrefs.GetInt("lock") });
         Assert.True(s.Panel_son.transform.GetChild(1).GetChild(6).gameObject.activeSelf);
+        Assert.Equal("4", Yazi(s.Panel_son.transform.GetChild(1).GetChild(7)));
 
-        // Level 18 first clear gives the tow rope.
-        Host.Reset();
+        // Level 18 first clear, the profile going on, gives the tow rope and no gold.
         PlayerPrefs.SetInt("lock", 17);
         s = Yaris(2, 18);
         Bitir(s);
         Assert.Equal(1, PlayerPrefs.GetInt("halat_satin_alindi"));
-        Assert.Equal(15000, PlayerPrefs.GetInt("Money"));
+        Assert.Equal(new[] { 7000 + 15000, 4 }, new[] { PlayerPrefs.GetInt("Money"), PlayerPrefs.GetInt("Gold") });
         Assert.Equal("Halat", Yazi(s.Panel_son.transform.GetChild(1).GetChild(7)));
 
         // Level 1 again with six unlocked: the replay reward, 200, and "lock" stays.
@@ -306,6 +307,10 @@ public class YarisTestleri
             Host.Run(0.5f);
         }
         Assert.Equal("3", Yazi(s.Panel_vites));
+        // The refused fourth press is not kept for later.
+        s.VitesDusur();
+        Host.Run(0.5f);
+        Assert.Equal("2", Yazi(s.Panel_vites));
     }
 
     [Fact]
