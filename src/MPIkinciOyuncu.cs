@@ -5,6 +5,7 @@ using UnityEngine;
 public class MPIkinciOyuncu : MonoBehaviour {
     private Vector3 yeniKonum;
     private Vector3 eskiKonum;
+    private Vector3 eskiRotasyon;
 
     public Vector3 gelenKonum;
     public Vector3 gelenRotasyon;
@@ -34,8 +35,8 @@ public class MPIkinciOyuncu : MonoBehaviour {
      void Update () {
         Multi mult = Multi.Instance;
         eskiKonum = yeniKonum;
-        // Position and rotation are applied only when the received position changes, so an
-        // unchanged position leaves the transform alone.
+        // Position and rotation are applied when the received position changes; a new rotation
+        // alone turns the car where it stands.
         yeniKonum = gelenKonum;
 
         if (eskiKonum!=yeniKonum)
@@ -43,6 +44,11 @@ public class MPIkinciOyuncu : MonoBehaviour {
             gameObject.transform.position = yeniKonum;
             gameObject.transform.eulerAngles = gelenRotasyon;
         }
+        else if (eskiRotasyon != gelenRotasyon)
+        {
+            gameObject.transform.eulerAngles = gelenRotasyon;
+        }
+        eskiRotasyon = gelenRotasyon;
 
         
 

@@ -35,9 +35,10 @@ public class Multi : MonoBehaviour, RealTimeMultiplayerListener
     private float _lastUpdateTime;
     private float KacinciAraba = -1;
     private float kim = -1;
+    private bool ucretAlindi;
     
 
-    static Multi sInstance=new Multi();
+    static Multi sInstance;
     public static Multi Instance
     {
         get
@@ -198,6 +199,7 @@ public class Multi : MonoBehaviour, RealTimeMultiplayerListener
             {
                     panel_loading.gameObject.SetActive(true);
                     PlayerPrefs.SetInt("Money", PlayerPrefs.GetInt("Money") - 2000);
+                    ucretAlindi = true;
 
                     PlayGamesPlatform.Instance.RealTime.CreateQuickGame(1, 1, 0, sInstance);
             }
@@ -215,6 +217,7 @@ public class Multi : MonoBehaviour, RealTimeMultiplayerListener
         panel_loading.GetChild(5).gameObject.SetActive(false);
         panel_loading.GetChild(4).gameObject.SetActive(true);
         PlayerPrefs.SetInt("Money", PlayerPrefs.GetInt("Money") + 2000);
+        ucretAlindi = false;
     }
 
     IEnumerator wait()
@@ -240,7 +243,8 @@ public class Multi : MonoBehaviour, RealTimeMultiplayerListener
 
     /// <summary>
     /// On success the scene load is requested first, and the participant IDs and names are then
-    /// stored in MpDuzenleyici's static fields, where they remain after the scene changes.
+    /// stored in MpDuzenleyici's static fields, where they remain after the scene changes; the fee
+    /// is spent. On failure the room is left and a fee that EsBul took is given back.
     /// </summary>
     public void OnRoomConnected(bool succes)
     {
@@ -248,12 +252,21 @@ public class Multi : MonoBehaviour, RealTimeMultiplayerListener
         {
             SceneManager.LoadScene(10);
             Oyuncular = OyunculariAl();
+            ucretAlindi = false;
             MpDuzenleyici.BirinciOyuncuID = OyunculariAl().First().ParticipantId;
-            MpDuzenleyici.BirinciOyuncuID = OyunculariAl().Last().ParticipantId;
+            MpDuzenleyici.IkinciOyuncuID = OyunculariAl().Last().ParticipantId;
             MpDuzenleyici.BirinciOyuncuAd = OyunculariAl().First().DisplayName;
-            MpDuzenleyici.IkinciOyuncuID = OyunculariAl().Last().DisplayName;
+            MpDuzenleyici.IkinciOyuncuAd = OyunculariAl().Last().DisplayName;
         }
-        else PlayGamesPlatform.Instance.RealTime.LeaveRoom();
+        else
+        {
+            PlayGamesPlatform.Instance.RealTime.LeaveRoom();
+            if (ucretAlindi)
+            {
+                PlayerPrefs.SetInt("Money", PlayerPrefs.GetInt("Money") + 2000);
+                ucretAlindi = false;
+            }
+        }
     }
     public void OnRoomSetupProgress(float yuzdelik)
     {
@@ -272,12 +285,13 @@ public class Multi : MonoBehaviour, RealTimeMultiplayerListener
     }
 
     /// <summary>
-    /// Leaving the room before the race has finished counts as a win for this side, and so does a
-    /// peer disconnecting; a participant leaving shows the lose panel instead.
+    /// Leaving a connected room before the race has finished counts as a win for this side, and so
+    /// does the opponent leaving or disconnecting. Leaving a search or a room that never connected
+    /// shows nothing.
     /// </summary>
     public void OnLeftRoom()
     {
-        if (!bitti)
+        if (!bitti && Oyuncular != null)
         {
             KazandınPanel.gameObject.SetActive(true);
         }
@@ -289,7 +303,7 @@ public class Multi : MonoBehaviour, RealTimeMultiplayerListener
     {
         if (!bitti)
         {
-           KaybetinPanel.gameObject.SetActive(true);
+           KazandınPanel.gameObject.SetActive(true);
         }
         
     }

@@ -13,8 +13,13 @@ public class multiBitis : MonoBehaviour
 		bayrak = PlayerPrefs.GetInt("bayrak");
 	}
 
-	void OnTriggerEnter()
+	void OnTriggerEnter(Collider other)
 	{
+		// Only this side's car finishes, once, and not after the other side has finished first.
+		if (once || !other.transform.root.CompareTag("birinci") || BirinciOyuncu.GetComponent<CokOyuncuHaraket>().BitiseGeldimBool)
+		{
+			return;
+		}
 		// With bayrak at 0, the win only counts if the active car's nested child is active.
 		if(bayrak == 0)
 		{
@@ -27,6 +32,7 @@ public class multiBitis : MonoBehaviour
 				BirinciOyuncu.GetComponent<CokOyuncuHaraket>().BitiseGeldim(1.0f,Camera.main.GetComponent<sahne_ayarlar>().oyun_zaman,0);
 				BirinciOyuncu.GetComponent<CokOyuncuHaraket>().BitiseGeldimBool = true;
 				Kazandiniz.gameObject.SetActive(true);
+				once = true;
 			}
 		}
 		else
@@ -36,6 +42,7 @@ public class multiBitis : MonoBehaviour
 			BirinciOyuncu.GetComponent<CokOyuncuHaraket>().BitiseGeldim(1.0f,Camera.main.GetComponent<sahne_ayarlar>().oyun_zaman,0);
 			BirinciOyuncu.GetComponent<CokOyuncuHaraket>().BitiseGeldimBool = true;
 			Kazandiniz.gameObject.SetActive(true);
+			once = true;
 		}
 	}
 }

@@ -80,6 +80,9 @@ public class CokOyuncuTestleri
     public void J25_EsBul_2000_alir_EsBulCi_geri_verir_oda_sahne_10u_acar()
     {
         Multi multi = SahneKurucu.CokOyuncuMenusu();
+        GameObject kazandin = SahneKurucu.Dugum("Kazandin");
+        kazandin.SetActive(false);
+        multi.KazandınPanel = kazandin.transform;
         Host.Run(0.2f);
         PlayerPrefs.SetInt("Money", 1999);
         multi.EsBul();
@@ -99,10 +102,20 @@ public class CokOyuncuTestleri
         Assert.Equal(2500, PlayerPrefs.GetInt("Money"));
         Host.Run(1.2f);  // 1 s of the menu's clock, which runs at 0.9
         Assert.False(multi.panel_loading.gameObject.activeSelf);
+        Assert.False(kazandin.activeSelf);
+
+        // A room that fails to connect gives the fee back and shows no result.
+        multi.EsBul();
+        Opponent.Listener.OnRoomConnected(false);
+        Host.Frame();
+        Assert.Equal(2500, PlayerPrefs.GetInt("Money"));
+        Assert.False(kazandin.activeSelf);
 
         multi.EsBul();
         Opponent.Join();
         Assert.Equal(10, Application.loadedLevel);
+        Assert.Equal(new[] { Opponent.LocalId, Opponent.Id, Environment.UserName, Opponent.Name },
+            new[] { MpDuzenleyici.BirinciOyuncuID, MpDuzenleyici.IkinciOyuncuID, MpDuzenleyici.BirinciOyuncuAd, MpDuzenleyici.IkinciOyuncuAd });
     }
 
     [Fact]
@@ -250,7 +263,11 @@ public class CokOyuncuTestleri
         Host.Run(1f);
         Assert.Equal(0, PlayerPrefs.GetInt("Money"));
 
-        y.Leveller.GetChild(0).GetChild(0).gameObject.SendMessage("OnTriggerEnter", Govdem(y).GetComponent<Collider>());
+        GameObject bitis = y.Leveller.GetChild(0).GetChild(0).gameObject;
+        bitis.SendMessage("OnTriggerEnter", RakipGovde(y, 0).GetComponent<Collider>());
+        Assert.False(y.Kazandin.activeSelf);
+        bitis.SendMessage("OnTriggerEnter", Govdem(y).GetComponent<Collider>());
+        bitis.SendMessage("OnTriggerEnter", Govdem(y).GetComponent<Collider>());
         Assert.True(y.Kazandin.activeSelf);
         Assert.Equal(1f, Giden('w').Single()[0]);
         Assert.False(y.Ayarlar.GetComponent<bl_CameraOrbit>().enabled);
@@ -261,7 +278,7 @@ public class CokOyuncuTestleri
     }
 
     [Fact]
-    public void J29_gelen_w_dogru_paneli_bir_kez_acar_es_kopunca_kazanilir()
+    public void J29_gelen_w_dogru_paneli_bir_kez_acar_es_kopunca_ya_da_ayrilinca_kazanilir()
     {
         SahneKurucu.CokOyuncuYaris y = Odaya(kurucu: false);
         Opponent.Send(M('w', 1, 42));
@@ -270,11 +287,19 @@ public class CokOyuncuTestleri
         Assert.False(y.Yerdus.once);
         Opponent.Send(M('w', 0));
         Opponent.Disconnect();
+        // The other side finished first: this side's finish no longer wins.
+        y.Leveller.GetChild(0).GetChild(0).gameObject.SendMessage("OnTriggerEnter", Govdem(y).GetComponent<Collider>());
         Assert.False(y.Kazandin.activeSelf);
 
         Host.Reset();
         y = Odaya(kurucu: false);
         Opponent.Disconnect();
+        Assert.True(y.Kazandin.activeSelf);
+        Assert.False(y.Kaybettin.activeSelf);
+
+        Host.Reset();
+        y = Odaya(kurucu: false);
+        Opponent.Leave();
         Assert.True(y.Kazandin.activeSelf);
         Assert.False(y.Kaybettin.activeSelf);
     }
