@@ -210,8 +210,8 @@ public class bolum_sonu : MonoBehaviour {
                             PlayerPrefs.SetInt("kazan_gold", 0);
                             #region Miktar
                             // Level 0 is bumped to 1 in storage so the reward table below pays
-                            // level 1's amount. The loop index i stays 0, so the next pass (i = 1)
-                            // does not match again and pays only once.
+                            // level 1's amount. The loop stops after the level it matched, so the
+                            // next pass (i = 1) does not match again and it pays only once.
                             if (PlayerPrefs.GetInt("level") == 0)
                             {
                                 int ik = PlayerPrefs.GetInt("level") + 1;					//0 - 35
@@ -581,6 +581,7 @@ public class bolum_sonu : MonoBehaviour {
                             PlayerPrefs.SetInt("Money", kazanilan);
                             tekrar = true;
                         }
+                        break;
                     }
                 }
                 kontrol = false;

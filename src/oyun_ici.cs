@@ -24,14 +24,17 @@ public class oyun_ici : MonoBehaviour
         {
             transform.GetChild(3).GetChild(6).gameObject.SetActive(false);
         }
-        // A missing halat_acik key reads as 0, so this row shows indicator 0.
+        // A missing halat_acik key reads as 0, so this row shows indicator 0. Halat takes the saved
+        // state (see HalatSag for the inverted mapping).
         if (PlayerPrefs.GetInt("halat_acik") == 0)
         {
+            Halat = 1;
             transform.GetChild(3).GetChild(5).GetChild(1).gameObject.SetActive(false);
             transform.GetChild(3).GetChild(5).GetChild(0).gameObject.SetActive(true);
         }
         else if (PlayerPrefs.GetInt("halat_acik") == 1)
         {
+            Halat = 0;
             transform.GetChild(3).GetChild(5).GetChild(1).gameObject.SetActive(true);
             transform.GetChild(3).GetChild(5).GetChild(0).gameObject.SetActive(false);
         }
@@ -246,8 +249,7 @@ public class oyun_ici : MonoBehaviour
                 Halat = 0;
             }
             // The mapping is inverted: Halat 1 saves halat_acik as 0 and shows indicator 0, and
-            // Halat 0 saves 1 and shows indicator 1. Halat is not read back from PlayerPrefs in
-            // Start.
+            // Halat 0 saves 1 and shows indicator 1. Start reads Halat back from halat_acik.
             if (Halat == 1)
             {
                 PlayerPrefs.SetInt("halat_acik", 0);

@@ -257,6 +257,7 @@ public class truckk_yeni : MonoBehaviour
         {
             Wheels[i].GetComponent<Rigidbody>().maxAngularVelocity = MaxAngularVel;
         }
+        StartCoroutine(HizYazirma());
     }
     /// <summary>
     /// Every 0.5 s writes speed in km/h (m/s × 3.6, so 10 m/s shows 36) and the gear to the UI,
@@ -336,6 +337,8 @@ public class truckk_yeni : MonoBehaviour
                 temp = true;
                 idleSound.GetComponent<AudioSource>().enabled = false;
                 HighSound.GetComponent<AudioSource>().enabled = false;
+                NormalSound.GetComponent<AudioSource>().enabled = false;
+                LowSound.GetComponent<AudioSource>().enabled = false;
                 Basla = false;
                 StopSound.GetComponent<AudioSource>().Stop();
                 StopSound.GetComponent<AudioSource>().Play();

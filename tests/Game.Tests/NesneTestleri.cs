@@ -141,6 +141,8 @@ public class NesneTestleri
         govde.gameObject.SendMessage("OnCollisionStay", new Collision(zemin.GetComponent<BoxCollider>()));
         FizikAdimi(10);
         Assert.True(govde.transform.localEulerAngles.z < 29f, "z " + govde.transform.localEulerAngles.z);
+        // It rolls back about its forward axis, without turning.
+        Assert.Equal(0f, govde.transform.localEulerAngles.y, 3);
 
         govde.gameObject.SendMessage("OnCollisionExit", new Collision(zemin.GetComponent<BoxCollider>()));
         Vector3 donus = rb.angularVelocity;

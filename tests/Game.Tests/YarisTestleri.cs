@@ -111,6 +111,10 @@ public class YarisTestleri
         Host.Frame();
         Assert.True(Donus(t) > 1f);
         Assert.Equal((int)(Donus(t) * 3.06f) + " KM/H", Yazi(s.Panel_hiz));
+        // The truck's own speed and gear texts refresh every 0.5 s.
+        Host.Run(0.6f);
+        Assert.Equal(t.currentGear.ToString(), t.te.text);
+        Assert.Equal("0", t.te1.text);
     }
 
     [Fact]
@@ -258,6 +262,14 @@ public class YarisTestleri
         Bitir(s);
         Assert.Equal(200, PlayerPrefs.GetInt("Money"));
         Assert.Equal(6, PlayerPrefs.GetInt("lock"));
+
+        // Level 0, which plays as level 1, on a fresh profile: not above "lock" 0, so it pays the
+        // replay reward once and unlocks nothing.
+        Host.Reset();
+        s = Yaris(2, 0);
+        Bitir(s);
+        Assert.Equal(200, PlayerPrefs.GetInt("Money"));
+        Assert.Equal(0, PlayerPrefs.GetInt("lock"));
     }
 
     [Fact]
