@@ -288,7 +288,8 @@ public class ItemLoader : MonoBehaviour
 					                 {
 						text = item.Customcuk
 					});
-					
+					// The caption shows the selected option in the new language.
+					Drop.RefreshShownValue();
 					
 					// MultiPlayeryardim takes item.multiplayer, while Multiplayer further down
 					// takes item.multiplayer_. These are two separate fields in the file.

@@ -95,7 +95,7 @@ public class mainMenu1 : MonoBehaviour {
     //ayarlar
     public Transform kontrol_obje;
     int i;
-    int dil_deg = PlayerPrefs.GetInt("dil");
+    int dil_deg;
 
     //gelismis ayarlar
     protected int anti_deg;
@@ -228,6 +228,7 @@ public class mainMenu1 : MonoBehaviour {
         BuyIt.SetActive(true);
         BuyIt.SetActive(false);
 
+        dil_deg = PlayerPrefs.GetInt("dil");
         dil_buton.GetComponent<Image>().sprite = dil[PlayerPrefs.GetInt("dil")];
         Time.timeScale = 0.9f;
 
@@ -494,7 +495,7 @@ public class mainMenu1 : MonoBehaviour {
         }
         else
         {
-            bg_panel_satin_alindi.transform.position = Vector3.MoveTowards(bg_panel_satin_alindi.transform.position, inside.position, speed * Time.deltaTime);
+            bg_panel_satin_alindi.transform.position = Vector3.MoveTowards(bg_panel_satin_alindi.transform.position, outSide.position, speed * Time.deltaTime);
             panel_satin_alindi.transform.position = Vector3.MoveTowards(panel_satin_alindi.transform.position, outSide.position, 1500 * Time.deltaTime);
             bg_panel_satin_alindi.gameObject.SetActive(false);
         }
@@ -920,8 +921,14 @@ public class mainMenu1 : MonoBehaviour {
                 kontrol_kamera_titresim.GetChild(1).gameObject.SetActive(true);
                 kontrol_kamera_titresim.GetChild(0).gameObject.SetActive(false);
             }
-
+            // The arrows step on from the saved options shown here.
+            anti_deg = PlayerPrefs.GetInt("anti") == 8 ? 3 : PlayerPrefs.GetInt("anti") / 2;
+            golge = PlayerPrefs.GetInt("golge");
+            mesafe = PlayerPrefs.GetInt("kamera_mesafe");
+            particles = PlayerPrefs.GetInt("Particles");
+            titresim = PlayerPrefs.GetInt("Titresim");
         }
+        i = PlayerPrefs.GetInt("kontrol");
         AdvancedBackroundPanel.gameObject.SetActive(true);
         Advanced.gameObject.SetActive(true);
         advanced = true;
@@ -1714,27 +1721,27 @@ public class mainMenu1 : MonoBehaviour {
             {
                 uyari_panel = true;
                 int toplam_parayi_hesapla = Araclar.GetChild(SuAnkiDeger).GetComponent<specifications>().ucret[2] - PlayerPrefs.GetInt("Money");
-                if (toplam_parayi_hesapla < 10000)
+                if (toplam_parayi_hesapla <= 10000)
                 {
                     toplam_para = 10000;
                     cevrilmis = xpon.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla < 20000)
+                else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla <= 20000)
                 {
                     toplam_para = 20000;
                     cevrilmis = xpyirmi.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla < 70000)
+                else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla <= 70000)
                 {
                     toplam_para = 70000;
                     cevrilmis = xpyetmis.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla < 150000)
+                else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla <= 150000)
                 {
                     toplam_para = 150000;
                     cevrilmis = xpyuzel.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla < 750000)
+                else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla <= 750000)
                 {
                     toplam_para = 750000;
                     cevrilmis = xpyediyuz.GetComponent<Text>().text;
@@ -1756,27 +1763,27 @@ public class mainMenu1 : MonoBehaviour {
             {
                 uyari_panel = true;
                 int toplam_parayi_hesapla = Araclar.GetChild(SuAnkiDeger).GetComponent<specifications>().ucret[1] - PlayerPrefs.GetInt("Money");
-                if (toplam_parayi_hesapla < 10000)
+                if (toplam_parayi_hesapla <= 10000)
                 {
                     toplam_para = 10000;
                     cevrilmis = xpon.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla < 20000)
+                else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla <= 20000)
                 {
                     toplam_para = 20000;
                     cevrilmis = xpyirmi.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla < 70000)
+                else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla <= 70000)
                 {
                     toplam_para = 70000;
                     cevrilmis = xpyetmis.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla < 150000)
+                else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla <= 150000)
                 {
                     toplam_para = 150000;
                     cevrilmis = xpyuzel.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla < 750000)
+                else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla <= 750000)
                 {
                     toplam_para = 750000;
                     cevrilmis = xpyediyuz.GetComponent<Text>().text;
@@ -1797,27 +1804,27 @@ public class mainMenu1 : MonoBehaviour {
             {
                 uyari_panel = true;
                 int toplam_parayi_hesapla = Araclar.GetChild(SuAnkiDeger).GetComponent<specifications>().ucret[0] - PlayerPrefs.GetInt("Money");
-                if (toplam_parayi_hesapla < 10000)
+                if (toplam_parayi_hesapla <= 10000)
                 {
                     toplam_para = 10000;
                     cevrilmis = xpon.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla < 20000)
+                else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla <= 20000)
                 {
                     toplam_para = 20000;
                     cevrilmis = xpyirmi.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla < 70000)
+                else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla <= 70000)
                 {
                     toplam_para = 70000;
                     cevrilmis = xpyetmis.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla < 150000)
+                else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla <= 150000)
                 {
                     toplam_para = 150000;
                     cevrilmis = xpyuzel.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla < 750000)
+                else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla <= 750000)
                 {
                     toplam_para = 750000;
                     cevrilmis = xpyediyuz.GetComponent<Text>().text;
@@ -1846,27 +1853,27 @@ public class mainMenu1 : MonoBehaviour {
             {
                 uyari_panel = true;
                 int toplam_parayi_hesapla = Araclar.GetChild(SuAnkiDeger).GetComponent<specifications>().ucret[2] - PlayerPrefs.GetInt("Money");
-                if (toplam_parayi_hesapla < 10000)
+                if (toplam_parayi_hesapla <= 10000)
                 {
                     toplam_para = 10000;
                     cevrilmis = xpon.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla < 20000)
+                else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla <= 20000)
                 {
                     toplam_para = 20000;
                     cevrilmis = xpyirmi.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla < 70000)
+                else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla <= 70000)
                 {
                     toplam_para = 70000;
                     cevrilmis = xpyetmis.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla < 150000)
+                else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla <= 150000)
                 {
                     toplam_para = 150000;
                     cevrilmis = xpyuzel.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla < 750000)
+                else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla <= 750000)
                 {
                     toplam_para = 750000;
                     cevrilmis = xpyediyuz.GetComponent<Text>().text;
@@ -1888,27 +1895,27 @@ public class mainMenu1 : MonoBehaviour {
             {
                 uyari_panel = true;
                 int toplam_parayi_hesapla = Araclar.GetChild(SuAnkiDeger).GetComponent<specifications>().ucret[1] - PlayerPrefs.GetInt("Money");
-                if (toplam_parayi_hesapla < 10000)
+                if (toplam_parayi_hesapla <= 10000)
                 {
                     toplam_para = 10000;
                     cevrilmis = xpon.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla < 20000)
+                else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla <= 20000)
                 {
                     toplam_para = 20000;
                     cevrilmis = xpyirmi.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla < 70000)
+                else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla <= 70000)
                 {
                     toplam_para = 70000;
                     cevrilmis = xpyetmis.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla < 150000)
+                else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla <= 150000)
                 {
                     toplam_para = 150000;
                     cevrilmis = xpyuzel.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla < 750000)
+                else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla <= 750000)
                 {
                     toplam_para = 750000;
                     cevrilmis = xpyediyuz.GetComponent<Text>().text;
@@ -1929,27 +1936,27 @@ public class mainMenu1 : MonoBehaviour {
             {
                 uyari_panel = true;
                 int toplam_parayi_hesapla = Araclar.GetChild(SuAnkiDeger).GetComponent<specifications>().ucret[0] - PlayerPrefs.GetInt("Money");
-                if (toplam_parayi_hesapla < 10000)
+                if (toplam_parayi_hesapla <= 10000)
                 {
                     toplam_para = 10000;
                     cevrilmis = xpon.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla < 20000)
+                else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla <= 20000)
                 {
                     toplam_para = 20000;
                     cevrilmis = xpyirmi.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla < 70000)
+                else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla <= 70000)
                 {
                     toplam_para = 70000;
                     cevrilmis = xpyetmis.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla < 150000)
+                else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla <= 150000)
                 {
                     toplam_para = 150000;
                     cevrilmis = xpyuzel.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla < 750000)
+                else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla <= 750000)
                 {
                     toplam_para = 750000;
                     cevrilmis = xpyediyuz.GetComponent<Text>().text;
@@ -1976,27 +1983,27 @@ public class mainMenu1 : MonoBehaviour {
             {
                 uyari_panel = true;
                 int toplam_parayi_hesapla = Araclar.GetChild(SuAnkiDeger).GetComponent<specifications>().ucret[2] - PlayerPrefs.GetInt("Money");
-                if (toplam_parayi_hesapla < 10000)
+                if (toplam_parayi_hesapla <= 10000)
                 {
                     toplam_para = 10000;
                     cevrilmis = xpon.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla < 20000)
+                else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla <= 20000)
                 {
                     toplam_para = 20000;
                     cevrilmis = xpyirmi.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla < 70000)
+                else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla <= 70000)
                 {
                     toplam_para = 70000;
                     cevrilmis = xpyetmis.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla < 150000)
+                else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla <= 150000)
                 {
                     toplam_para = 150000;
                     cevrilmis = xpyuzel.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla < 750000)
+                else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla <= 750000)
                 {
                     toplam_para = 750000;
                     cevrilmis = xpyediyuz.GetComponent<Text>().text;
@@ -2018,27 +2025,27 @@ public class mainMenu1 : MonoBehaviour {
             {
                 uyari_panel = true;
                 int toplam_parayi_hesapla = Araclar.GetChild(SuAnkiDeger).GetComponent<specifications>().ucret[1] - PlayerPrefs.GetInt("Money");
-                if (toplam_parayi_hesapla < 10000)
+                if (toplam_parayi_hesapla <= 10000)
                 {
                     toplam_para = 10000;
                     cevrilmis = xpon.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla < 20000)
+                else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla <= 20000)
                 {
                     toplam_para = 20000;
                     cevrilmis = xpyirmi.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla < 70000)
+                else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla <= 70000)
                 {
                     toplam_para = 70000;
                     cevrilmis = xpyetmis.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla < 150000)
+                else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla <= 150000)
                 {
                     toplam_para = 150000;
                     cevrilmis = xpyuzel.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla < 750000)
+                else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla <= 750000)
                 {
                     toplam_para = 750000;
                     cevrilmis = xpyediyuz.GetComponent<Text>().text;
@@ -2059,27 +2066,27 @@ public class mainMenu1 : MonoBehaviour {
             {
                 uyari_panel = true;
                 int toplam_parayi_hesapla = Araclar.GetChild(SuAnkiDeger).GetComponent<specifications>().ucret[0] - PlayerPrefs.GetInt("Money");
-                if (toplam_parayi_hesapla < 10000)
+                if (toplam_parayi_hesapla <= 10000)
                 {
                     toplam_para = 10000;
                     cevrilmis = xpon.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla < 20000)
+                else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla <= 20000)
                 {
                     toplam_para = 20000;
                     cevrilmis = xpyirmi.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla < 70000)
+                else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla <= 70000)
                 {
                     toplam_para = 70000;
                     cevrilmis = xpyetmis.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla < 150000)
+                else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla <= 150000)
                 {
                     toplam_para = 150000;
                     cevrilmis = xpyuzel.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla < 750000)
+                else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla <= 750000)
                 {
                     toplam_para = 750000;
                     cevrilmis = xpyediyuz.GetComponent<Text>().text;
@@ -2106,27 +2113,27 @@ public class mainMenu1 : MonoBehaviour {
             if (PlayerPrefs.GetInt("Money") < Araclar.GetChild(SuAnkiDeger).GetComponent<specifications>().ucret[2])
             {
                 int toplam_parayi_hesapla = Araclar.GetChild(SuAnkiDeger).GetComponent<specifications>().ucret[2] - PlayerPrefs.GetInt("Money");
-                if (toplam_parayi_hesapla < 10000)
+                if (toplam_parayi_hesapla <= 10000)
                 {
                     toplam_para = 10000;
                     cevrilmis = xpon.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla < 20000)
+                else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla <= 20000)
                 {
                     toplam_para = 20000;
                     cevrilmis = xpyirmi.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla < 70000)
+                else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla <= 70000)
                 {
                     toplam_para = 70000;
                     cevrilmis = xpyetmis.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla < 150000)
+                else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla <= 150000)
                 {
                     toplam_para = 150000;
                     cevrilmis = xpyuzel.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla < 750000)
+                else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla <= 750000)
                 {
                     toplam_para = 750000;
                     cevrilmis = xpyediyuz.GetComponent<Text>().text;
@@ -2149,27 +2156,27 @@ public class mainMenu1 : MonoBehaviour {
             {
                 uyari_panel = true;
                 int toplam_parayi_hesapla = Araclar.GetChild(SuAnkiDeger).GetComponent<specifications>().ucret[1] - PlayerPrefs.GetInt("Money");
-                if (toplam_parayi_hesapla < 10000)
+                if (toplam_parayi_hesapla <= 10000)
                 {
                     toplam_para = 10000;
                     cevrilmis = xpon.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla < 20000)
+                else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla <= 20000)
                 {
                     toplam_para = 20000;
                     cevrilmis = xpyirmi.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla < 70000)
+                else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla <= 70000)
                 {
                     toplam_para = 70000;
                     cevrilmis = xpyetmis.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla < 150000)
+                else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla <= 150000)
                 {
                     toplam_para = 150000;
                     cevrilmis = xpyuzel.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla < 750000)
+                else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla <= 750000)
                 {
                     toplam_para = 750000;
                     cevrilmis = xpyediyuz.GetComponent<Text>().text;
@@ -2191,27 +2198,27 @@ public class mainMenu1 : MonoBehaviour {
             {
                 uyari_panel = true;
                 int toplam_parayi_hesapla = Araclar.GetChild(SuAnkiDeger).GetComponent<specifications>().ucret[0] - PlayerPrefs.GetInt("Money");
-                if (toplam_parayi_hesapla < 10000)
+                if (toplam_parayi_hesapla <= 10000)
                 {
                     toplam_para = 10000;
                     cevrilmis = xpon.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla < 20000)
+                else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla <= 20000)
                 {
                     toplam_para = 20000;
                     cevrilmis = xpyirmi.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla < 70000)
+                else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla <= 70000)
                 {
                     toplam_para = 70000;
                     cevrilmis = xpyetmis.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla < 150000)
+                else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla <= 150000)
                 {
                     toplam_para = 150000;
                     cevrilmis = xpyuzel.GetComponent<Text>().text;
                 }
-                else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla < 750000)
+                else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla <= 750000)
                 {
                     toplam_para = 750000;
                     cevrilmis = xpyediyuz.GetComponent<Text>().text;
@@ -2285,28 +2292,28 @@ public class mainMenu1 : MonoBehaviour {
         {
             uyari_panel = true;
             int toplam_parayi_hesapla = Araclar.GetChild(SuAnkiDeger).GetComponent<specifications>().money - PlayerPrefs.GetInt("Money");
-            if (toplam_parayi_hesapla < 10000)
+            if (toplam_parayi_hesapla <= 10000)
             {
                 toplam_para = 10000;
                 cevrilmis = xpon.GetComponent<Text>().text;
             }
-            else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla < 20000)
+            else if (toplam_parayi_hesapla > 10000 && toplam_parayi_hesapla <= 20000)
             {
                 toplam_para = 20000;
                 cevrilmis = xpyirmi.GetComponent<Text>().text;
             }
-            else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla < 70000)
+            else if (toplam_parayi_hesapla > 20000 && toplam_parayi_hesapla <= 70000)
             {
                 cevrilmis = xpyetmis.GetComponent<Text>().text;
                 toplam_para = 70000;
                 cevrilmis = xpyetmis.GetComponent<Text>().text;
             }
-            else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla < 150000)
+            else if (toplam_parayi_hesapla > 70000 && toplam_parayi_hesapla <= 150000)
             {
                 toplam_para = 150000;
                 cevrilmis = xpyuzel.GetComponent<Text>().text;
             }
-            else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla < 750000)
+            else if (toplam_parayi_hesapla > 15000 && toplam_parayi_hesapla <= 750000)
             {
                 toplam_para = 750000;
                 cevrilmis = xpyediyuz.GetComponent<Text>().text;
@@ -2725,9 +2732,9 @@ public class mainMenu1 : MonoBehaviour {
         kontrol_obje_golge.GetChild(1).gameObject.SetActive(false);
         kontrol_obje_golge.GetChild(2).gameObject.SetActive(false);
         kontrol_obje_golge.GetChild(3).gameObject.SetActive(false);
-        kontrol_kamera_mesafe.GetChild(0).gameObject.SetActive(true);
+        kontrol_kamera_mesafe.GetChild(0).gameObject.SetActive(false);
         kontrol_kamera_mesafe.GetChild(1).gameObject.SetActive(false);
-        kontrol_kamera_mesafe.GetChild(2).gameObject.SetActive(false);
+        kontrol_kamera_mesafe.GetChild(2).gameObject.SetActive(true);
         kontrol_kamera_titresim.GetChild(0).gameObject.SetActive(true);
         kontrol_kamera_titresim.GetChild(1).gameObject.SetActive(false);
         kontrol_kamera_particles.GetChild(0).gameObject.SetActive(true);
@@ -2859,7 +2866,7 @@ public class mainMenu1 : MonoBehaviour {
     {
         seviye_acildi_bas.position = Vector3.MoveTowards(seviye_acildi_bas.position, seviye_acildi_bit.position, Time.deltaTime * 20);
         seviye_acildi_bas.rotation = Quaternion.Lerp(seviye_acildi_bas.rotation, seviye_acildi_bit.rotation, Time.deltaTime * 20);
-        seviye_acildi_bas.GetComponent<Text>().fontSize = (int)Mathf.MoveTowards(seviye_acildi_bit.GetComponent<Text>().fontSize, seviye_acildi_bas.GetComponent<Text>().fontSize, Time.deltaTime * 200);
+        seviye_acildi_bas.GetComponent<Text>().fontSize = (int)Mathf.MoveTowards(seviye_acildi_bas.GetComponent<Text>().fontSize, seviye_acildi_bit.GetComponent<Text>().fontSize, Time.deltaTime * 200);
     }
 
     public void reset_profile()

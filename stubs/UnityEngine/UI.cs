@@ -38,5 +38,12 @@ namespace UnityEngine.UI
 
         public List<OptionData> options = new List<OptionData>();
         public int value;
+        public Text captionText;
+
+        // The caption shows the selected option's text.
+        public void RefreshShownValue()
+        {
+            if (captionText != null && value >= 0 && value < options.Count) captionText.text = options[value].text;
+        }
     }
 }
