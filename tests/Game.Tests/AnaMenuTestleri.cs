@@ -49,7 +49,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J1_ilk_acilista_para_5000_gosterilir()
+    public void ilk_acilista_para_5000_gosterilir()
     {
         mainMenu1 menu = SahneKurucu.AnaMenu();
         Host.Frame();
@@ -59,7 +59,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J1_kayitli_profilde_acik_seviyeler_isaretlenir_gunluk_bildirim_kurulur()
+    public void kayitli_profilde_acik_seviyeler_isaretlenir_gunluk_bildirim_kurulur()
     {
         PlayerPrefs.SetInt("durum_bas", 1);
         PlayerPrefs.SetInt("lock", 3);
@@ -81,7 +81,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J2_ilk_acilista_cihaz_dili_sonra_kayitli_dil_kullanilir()
+    public void ilk_acilista_cihaz_dili_sonra_kayitli_dil_kullanilir()
     {
         CultureInfo eski = CultureInfo.CurrentCulture;
         try
@@ -101,7 +101,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J2_Tiklandi_menunun_yazilarini_iki_dil_arasinda_degistirir()
+    public void Tiklandi_menunun_yazilarini_iki_dil_arasinda_degistirir()
     {
         mainMenu1 m = Menu();
         ItemLoader dil = Dil(m);
@@ -124,7 +124,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J2_dil_listesi_sondan_basa_doner_dosyada_olmayan_dil_yazilari_degistirmez()
+    public void dil_listesi_sondan_basa_doner_dosyada_olmayan_dil_yazilari_degistirmez()
     {
         mainMenu1 m = Menu();
         ItemLoader dil = Dil(m);
@@ -144,7 +144,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J2_Haberler_basliklari_sirayla_gosterir()
+    public void Haberler_basliklari_sirayla_gosterir()
     {
         mainMenu1 m = Menu();
         Text baslik = Dil(m).ÜSTYAZi;
@@ -154,7 +154,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J3_muzik_ses_kalite_ve_paneller()
+    public void muzik_ses_kalite_ve_paneller()
     {
         mainMenu1 m = Menu();
         m.MusicOnOff();
@@ -187,7 +187,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J4_gelismis_ayarlar_kaydedilir_ve_sifirlanir()
+    public void gelismis_ayarlar_kaydedilir_ve_sifirlanir()
     {
         mainMenu1 m = Menu();
         m.Advancced();
@@ -220,7 +220,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J4_kaydedilen_gelismis_ayarlar_panel_acilinca_gosterilir()
+    public void kaydedilen_gelismis_ayarlar_panel_acilinca_gosterilir()
     {
         mainMenu1 m = Menu();
         m.golge_ayar(1);
@@ -242,7 +242,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J5_garajda_araclar_gezilir_fiyat_ve_cubuklar_gosterilir()
+    public void garajda_araclar_gezilir_fiyat_ve_cubuklar_gosterilir()
     {
         mainMenu1 m = Menu();
         m.Garaje();
@@ -281,7 +281,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J6_parayla_arac_alinir_ve_varsayilan_yapilir()
+    public void parayla_arac_alinir_ve_varsayilan_yapilir()
     {
         mainMenu1 m = Menu();
         PlayerPrefs.SetInt("Money", 100000);
@@ -306,7 +306,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J6_parasi_yetmeyen_alim_bir_sey_almaz_eksigi_gosterir()
+    public void parasi_yetmeyen_alim_bir_sey_almaz_eksigi_gosterir()
     {
         mainMenu1 m = Menu();
         m.Garaje();
@@ -333,7 +333,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J6_iki_ve_bes_numarali_araclar_altinla_alinir()
+    public void iki_ve_bes_numarali_araclar_altinla_alinir()
     {
         mainMenu1 m = Menu();
         m.Garaje();
@@ -364,7 +364,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J7_alinan_guc_kademesi_guc_cubugunu_kacKac_kadar_uzatir()
+    public void alinan_guc_kademesi_guc_cubugunu_kacKac_kadar_uzatir()
     {
         mainMenu1 m = Menu();
         m.Garaje();
@@ -384,7 +384,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J7_yukseltmeler_sirayla_alinir_son_kademe_dugmeyi_gizler()
+    public void yukseltmeler_sirayla_alinir_son_kademe_dugmeyi_gizler()
     {
         mainMenu1 m = Menu();
         m.Garaje();
@@ -414,7 +414,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J8_halat_500_altinla_alinir_sonra_teklif_gizlenir()
+    public void halat_500_altinla_alinir_sonra_teklif_gizlenir()
     {
         mainMenu1 m = Menu();
         m.Garaje();
@@ -435,7 +435,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J9_kariyer_haritadan_secilen_seviyeyle_yarisi_acar()
+    public void kariyer_haritadan_secilen_seviyeyle_yarisi_acar()
     {
         mainMenu1 m = Menu();
         m.Kariyer();
@@ -450,7 +450,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J9_modlar_ve_secenekler_yarisa_gecer()
+    public void modlar_ve_secenekler_yarisa_gecer()
     {
         (Action<mainMenu1> sec, int mod)[] modlar =
         {
@@ -483,7 +483,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J9_her_varsayilan_aracin_seviye_siniri()
+    public void her_varsayilan_aracin_seviye_siniri()
     {
         mainMenu1 m = Menu();
         int[,] sinirlar = { { 0, 8 }, { 6, 17 }, { 1, 17 }, { 2, 21 }, { 3, 26 }, { 4, 31 }, { 5, 36 } };
@@ -504,7 +504,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J10_odullu_reklam_ve_sureli_hediye()
+    public void odullu_reklam_ve_sureli_hediye()
     {
         mainMenu1 m = Menu();
         heyzap_menu reklam = SahneKurucu.MenuReklami(m);
@@ -525,7 +525,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J11_sosyal_hediyeler_2_altin_verir_bir_kez()
+    public void sosyal_hediyeler_2_altin_verir_bir_kez()
     {
         mainMenu1 m = Menu();
         m.facebook();
@@ -544,7 +544,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J12_profil_sifirlama_hic_anahtar_birakmaz()
+    public void profil_sifirlama_hic_anahtar_birakmaz()
     {
         mainMenu1 m = Menu();
         PlayerPrefs.SetInt("Gold", 1000);
@@ -581,7 +581,7 @@ public class AnaMenuTestleri
         Purchaser.goldxp70, Purchaser.xp750, Purchaser.removeads };
 
     [Fact]
-    public void J13_dukkan_fiyatlari_gosterir_odenmeyen_alim_bir_sey_vermez()
+    public void dukkan_fiyatlari_gosterir_odenmeyen_alim_bir_sey_vermez()
     {
         mainMenu1 m = Menu();
         foreach (string urun in urunler) StoreHost.SetPrice(urun, urun + " fiyat");
@@ -604,7 +604,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J13_odenen_her_urun_kendi_karsiligini_verir()
+    public void odenen_her_urun_kendi_karsiligini_verir()
     {
         Purchaser dukkan = SahneKurucu.MenuParcasi<Purchaser>("Purchaser");
         Host.Run(0.1f);
@@ -629,7 +629,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J14_reklam_goster_gecis_reklami_gosterir_reklam_1_iken_gostermez()
+    public void reklam_goster_gecis_reklami_gosterir_reklam_1_iken_gostermez()
     {
         reklam_goster reklam = SahneKurucu.MenuParcasi<reklam_goster>("reklam_goster");
         reklam.reklam_gost();
@@ -644,7 +644,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J14_menu_reklamlari_gosterilir_reklam_1_iken_hicbiri()
+    public void menu_reklamlari_gosterilir_reklam_1_iken_hicbiri()
     {
         mainMenu1 m = Menu();
         heyzap_menu reklam = SahneKurucu.MenuReklami(m);
@@ -669,7 +669,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J14_banner_gosterilir_kapatilir_test_paneli_acilir()
+    public void banner_gosterilir_kapatilir_test_paneli_acilir()
     {
         SahneKurucu.MenuParcasi<heyzap_banner_kapat>("heyzap_banner_kapat");
         Assert.False(HZBannerAd.Showing);
@@ -691,7 +691,7 @@ public class AnaMenuTestleri
     }
 
     [Fact]
-    public void J15_lisans_yuvasi_evet_ve_giris_dugmeleri()
+    public void lisans_yuvasi_evet_ve_giris_dugmeleri()
     {
         mainMenu1 m = Menu();
         lisansKontrol bos = SahneKurucu.Lisans(0), kilitli = SahneKurucu.Lisans(2);

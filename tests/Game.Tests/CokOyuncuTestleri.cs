@@ -64,7 +64,7 @@ public class CokOyuncuTestleri
     static Transform RakipGovde(SahneKurucu.CokOyuncuYaris y, int i) { return y.Rakipler.GetChild(i).GetChild(0); }
 
     [Fact]
-    public void J24_giris_adi_ve_resmi_gosterir_CikisYap_cikar()
+    public void giris_adi_ve_resmi_gosterir_CikisYap_cikar()
     {
         Multi multi = SahneKurucu.CokOyuncuMenusu();
         Host.Run(0.3f);
@@ -77,7 +77,7 @@ public class CokOyuncuTestleri
     }
 
     [Fact]
-    public void J25_EsBul_2000_alir_EsBulCi_geri_verir_oda_sahne_10u_acar()
+    public void EsBul_2000_alir_EsBulCi_geri_verir_oda_sahne_10u_acar()
     {
         Multi multi = SahneKurucu.CokOyuncuMenusu();
         GameObject kazandin = SahneKurucu.Dugum("Kazandin");
@@ -119,7 +119,7 @@ public class CokOyuncuTestleri
     }
 
     [Fact]
-    public void J25_davet_ikonu_yakar_bildirir_otomatikte_kabul_edilir()
+    public void davet_ikonu_yakar_bildirir_otomatikte_kabul_edilir()
     {
         PlayerPrefs.SetInt("emrex", 1);
         PlayerPrefs.SetInt("dil", 1);  // Turkish chosen earlier
@@ -139,7 +139,7 @@ public class CokOyuncuTestleri
     }
 
     [Fact]
-    public void J26_kurucu_secip_Changee_yollar_bekleyen_a_ve_t_yi_uygular()
+    public void kurucu_secip_Changee_yollar_bekleyen_a_ve_t_yi_uygular()
     {
         SahneKurucu.CokOyuncuYaris y = Odaya(kurucu: true);
         Assert.True(y.KurPaneli.activeSelf);
@@ -172,7 +172,7 @@ public class CokOyuncuTestleri
     }
 
     [Fact]
-    public void J27_k_rakibin_aracini_gosterir_p_r_tasir_surulen_govdenin_p_r_si_yollanir()
+    public void k_rakibin_aracini_gosterir_p_r_tasir_surulen_govdenin_p_r_si_yollanir()
     {
         SahneKurucu.CokOyuncuYaris y = Odaya(kurucu: false);
         Assert.Equal(1f, Giden('k').Single()[0]);
@@ -215,7 +215,7 @@ public class CokOyuncuTestleri
     }
 
     [Fact]
-    public void J23_sahne_10_reklam_paneli_dolar_reklam_ister_ve_kapanir()
+    public void sahne_10_reklam_paneli_dolar_reklam_ister_ve_kapanir()
     {
         SahneKurucu.CokOyuncuYaris y = Kur();
         HZInterstitialAd.Fetch();
@@ -228,7 +228,7 @@ public class CokOyuncuTestleri
     }
 
     [Fact]
-    public void J28_bayrak_temasla_alinir_v_yollar_gelen_v_geri_verir()
+    public void bayrak_temasla_alinir_v_yollar_gelen_v_geri_verir()
     {
         SahneKurucu.CokOyuncuYaris y = Odaya(kurucu: false);
         Opponent.Send(M('k', 0));
@@ -254,7 +254,7 @@ public class CokOyuncuTestleri
     }
 
     [Fact]
-    public void J29_bitise_gelen_kazanir_w_1_yollar_4000_alir_konum_durur()
+    public void bitise_gelen_kazanir_w_1_yollar_4000_alir_konum_durur()
     {
         SahneKurucu.CokOyuncuYaris y = Odaya(kurucu: false);
         Opponent.Send(M('k', 0));
@@ -278,7 +278,7 @@ public class CokOyuncuTestleri
     }
 
     [Fact]
-    public void J29_gelen_w_dogru_paneli_bir_kez_acar_es_kopunca_ya_da_ayrilinca_kazanilir()
+    public void gelen_w_dogru_paneli_bir_kez_acar_es_kopunca_ya_da_ayrilinca_kazanilir()
     {
         SahneKurucu.CokOyuncuYaris y = Odaya(kurucu: false);
         Opponent.Send(M('w', 1, 42));
@@ -305,7 +305,7 @@ public class CokOyuncuTestleri
     }
 
     [Fact]
-    public void J29_yere_dusen_bir_kez_w_0_yollar_kaybeder()
+    public void yere_dusen_bir_kez_w_0_yollar_kaybeder()
     {
         SahneKurucu.CokOyuncuYaris y = Odaya(kurucu: false);
         Opponent.Send(M('k', 0));

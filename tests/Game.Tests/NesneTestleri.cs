@@ -26,7 +26,7 @@ public class NesneTestleri
     }
 
     [Fact]
-    public void J30_SmoothFollow_kamera_aracin_arkasinda_ve_ustunde_ona_bakar()
+    public void SmoothFollow_kamera_aracin_arkasinda_ve_ustunde_ona_bakar()
     {
         GameObject kamyon = new GameObject("kamyon");
         kamyon.transform.position = new Vector3(10, 2, -4);
@@ -43,7 +43,7 @@ public class NesneTestleri
     }
 
     [Fact]
-    public void J30_deneme_hedefine_donup_onu_izler()
+    public void deneme_hedefine_donup_onu_izler()
     {
         GameObject hedef = new GameObject("hedef");
         hedef.transform.position = new Vector3(3, 0, 4);
@@ -58,7 +58,7 @@ public class NesneTestleri
     }
 
     [Fact]
-    public void J30_RCCCamManager_takip_kamerasinin_aracini_alir()
+    public void RCCCamManager_takip_kamerasinin_aracini_alir()
     {
         GameObject kamyon = new GameObject("kamyon");
         kamyon.transform.position = new Vector3(5, 0, 20);
@@ -72,7 +72,7 @@ public class NesneTestleri
     }
 
     [Fact]
-    public void J31_motor_W_S_tork_verir_A_D_tekerleri_dondurur()
+    public void motor_W_S_tork_verir_A_D_tekerleri_dondurur()
     {
         motor m = SahneKurucu.Betik<motor>("kamyon");
         m.RPM = 10;
@@ -113,7 +113,7 @@ public class NesneTestleri
     }
 
     [Fact]
-    public void J31_Haraket_cihaz_egimiyle_ilerler()
+    public void Haraket_cihaz_egimiyle_ilerler()
     {
         Haraket top = SahneKurucu.Betik<Haraket>("top");
         top.gameObject.AddComponent<Rigidbody>();
@@ -126,7 +126,7 @@ public class NesneTestleri
     }
 
     [Fact]
-    public void J31_printer_yerdeyken_devrilen_govdeyi_geri_dondurur()
+    public void printer_yerdeyken_devrilen_govdeyi_geri_dondurur()
     {
         printer govde = SahneKurucu.Betik<printer>("teker");
         IsGround yer = govde.gameObject.AddComponent<IsGround>();
@@ -151,7 +151,7 @@ public class NesneTestleri
     }
 
     [Fact]
-    public void J31_localCom_agirlik_merkezini_isaretine_koyar()
+    public void localCom_agirlik_merkezini_isaretine_koyar()
     {
         localCom kamyon = SahneKurucu.Betik<localCom>("kamyon");
         Rigidbody rb = kamyon.gameObject.AddComponent<Rigidbody>();
@@ -167,7 +167,7 @@ public class NesneTestleri
     }
 
     [Fact]
-    public void J31_local_yuk_YUKLER_kasasina_gecer_kapaninca_yerine_doner()
+    public void local_yuk_YUKLER_kasasina_gecer_kapaninca_yerine_doner()
     {
         GameObject yukler = new GameObject("YUKLER");
         GameObject kasa = new GameObject("kasa");
@@ -189,7 +189,7 @@ public class NesneTestleri
     }
 
     [Fact]
-    public void J32_izle_10_kattan_1_kata_kuculur()
+    public void izle_10_kattan_1_kata_kuculur()
     {
         izle rozet = SahneKurucu.Betik<izle>("rozet");
         SahneKurucu.Ac(rozet);
@@ -200,7 +200,7 @@ public class NesneTestleri
     }
 
     [Fact]
-    public void J32_gradientKontrol_yukaridan_ebeveyninin_merkezine_iner()
+    public void gradientKontrol_yukaridan_ebeveyninin_merkezine_iner()
     {
         GameObject panel = SahneKurucu.Dugum("panel");
         panel.transform.position = new Vector3(100, 50, 0);
@@ -215,7 +215,7 @@ public class NesneTestleri
     }
 
     [Fact]
-    public void J32_resize_isaretine_kadar_daralir()
+    public void resize_isaretine_kadar_daralir()
     {
         GameObject cubuk = SahneKurucu.Dugum("cubuk");
         cubuk.transform.position = new Vector3(100, 0, 0);

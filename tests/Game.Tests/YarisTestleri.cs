@@ -45,7 +45,7 @@ public class YarisTestleri
     }
 
     [Fact]
-    public void J16_menuden_secilen_kariyer_seviyesi_yarisi_kurar()
+    public void menuden_secilen_kariyer_seviyesi_yarisi_kurar()
     {
         mainMenu1 m = SahneKurucu.AnaMenu();
         Host.Frame();
@@ -91,7 +91,7 @@ public class YarisTestleri
     }
 
     [Fact]
-    public void J17_motor_calisir_gaz_tekerleri_dondurur_hiz_gosterilir()
+    public void motor_calisir_gaz_tekerleri_dondurur_hiz_gosterilir()
     {
         sahne_ayarlar s = Yaris(2);
         Host.Run(6f);
@@ -118,7 +118,7 @@ public class YarisTestleri
     }
 
     [Fact]
-    public void J18_duraklat_devam_et_yeniden_baslat_ve_ana_menu()
+    public void duraklat_devam_et_yeniden_baslat_ve_ana_menu()
     {
         sahne_ayarlar s = Yaris(2);
         s.pause();
@@ -145,7 +145,7 @@ public class YarisTestleri
     }
 
     [Fact]
-    public void J19_kontrol_noktasi_konumu_kaydeder_odullu_video_yarisi_oradan_baslatir()
+    public void kontrol_noktasi_konumu_kaydeder_odullu_video_yarisi_oradan_baslatir()
     {
         sahne_ayarlar s = Yaris(2);
         Host.Run(6f);
@@ -180,7 +180,7 @@ public class YarisTestleri
     }
 
     [Fact]
-    public void J20_kaybettin_tetigi_yalniz_kamyonla_kaybet_panelini_gosterir()
+    public void kaybettin_tetigi_yalniz_kamyonla_kaybet_panelini_gosterir()
     {
         sahne_ayarlar s = Yaris(2);
         GameObject kayip = GameObject.Find("Kaybettin");
@@ -192,7 +192,7 @@ public class YarisTestleri
     }
 
     [Fact]
-    public void J20_zamana_karsi_zor_saat_210dan_geri_sayar_bitince_kaybet_paneli()
+    public void zamana_karsi_zor_saat_210dan_geri_sayar_bitince_kaybet_paneli()
     {
         PlayerPrefs.SetInt("zorluk", 2);
         sahne_ayarlar s = Yaris(4);
@@ -209,7 +209,7 @@ public class YarisTestleri
     }
 
     [Fact]
-    public void J21_bitis_kariyer_odulunu_oder_sonraki_seviyeyi_acar()
+    public void bitis_kariyer_odulunu_oder_sonraki_seviyeyi_acar()
     {
         PlayerPrefs.SetInt("Money", 5000);
         sahne_ayarlar s = Yaris(2, 1);
@@ -237,7 +237,7 @@ public class YarisTestleri
     }
 
     [Fact]
-    public void J21_kariyer_ilk_bitis_altin_ve_halat_verir_tekrar_bitis_tekrar_odulu_oder()
+    public void kariyer_ilk_bitis_altin_ve_halat_verir_tekrar_bitis_tekrar_odulu_oder()
     {
         // Level 7 first clear, with its extra trailer: 7000 for all eight loads, 4 gold, "lock" 7.
         PlayerPrefs.SetInt("lock", 6);
@@ -273,7 +273,7 @@ public class YarisTestleri
     }
 
     [Fact]
-    public void J21_zamana_karsi_zorluga_serbest_mod_kalan_yuke_gore_oder()
+    public void zamana_karsi_zorluga_serbest_mod_kalan_yuke_gore_oder()
     {
         PlayerPrefs.SetInt("zorluk", 2);
         sahne_ayarlar s = Yaris(4);
@@ -291,7 +291,7 @@ public class YarisTestleri
     }
 
     [Fact]
-    public void J17_vites_otomatik_gazla_yukselir_manuel_ucte_durur_dururken_fren_geri_vitese_alir()
+    public void vites_otomatik_gazla_yukselir_manuel_ucte_durur_dururken_fren_geri_vitese_alir()
     {
         sahne_ayarlar s = Yaris(2);
         truckk_yeni t = Calistir(s);
@@ -326,7 +326,7 @@ public class YarisTestleri
     }
 
     [Fact]
-    public void J22_oyun_ici_kamera_gorunumlerini_degistirir()
+    public void oyun_ici_kamera_gorunumlerini_degistirir()
     {
         sahne_ayarlar s = Yaris(2);
         oyun_ici ayar = GameObject.Find("OyunIci").GetComponent<oyun_ici>();
@@ -354,7 +354,7 @@ public class YarisTestleri
     }
 
     [Fact]
-    public void J23_reklam_paneli_dolar_gecis_reklamini_gosterir_ve_kapanir()
+    public void reklam_paneli_dolar_gecis_reklamini_gosterir_ve_kapanir()
     {
         HZInterstitialAd.Fetch(); // an interstitial is loaded
         sahne_ayarlar s = Yaris(2);
