@@ -52,7 +52,7 @@ public class mainMenu1 : MonoBehaviour {
     public Transform[] level_button;
     public Sprite mavi, sari, mor, a_seviye, b_seviye, c_seviye, d_seviye, secili;
     public Transform secili_alti;
-    int deg;
+    int acik_seviye_sayisi;
     public Transform[] objeler;
     public Transform face, twit, youtube,seviye_acildi_bas,seviye_acildi_bit;
     public int kazanilan_para;
@@ -94,7 +94,7 @@ public class mainMenu1 : MonoBehaviour {
 
     //ayarlar
     public Transform kontrol_obje;
-    int i;
+    int kontrol_deg;
     int dil_deg;
 
     //gelismis ayarlar
@@ -172,15 +172,15 @@ public class mainMenu1 : MonoBehaviour {
     {
         PlayerPrefs.SetInt("zamana_karsi_yukleme", zamana);
     }
-    IEnumerator hediye_pan(int a)
+    IEnumerator hediye_pan(int saniye)
     {
-        yield return new WaitForSeconds(a);
+        yield return new WaitForSeconds(saniye);
         hediye_panel.SetActive(true);
         PlayerPrefs.SetInt("Money", PlayerPrefs.GetInt("Money") + 2000);
     }
-    IEnumerator hediye_pan_araba(int a)
+    IEnumerator hediye_pan_araba(int saniye)
     {
-        yield return new WaitForSeconds(a);
+        yield return new WaitForSeconds(saniye);
         if (PlayerPrefs.GetInt("m4(Clone)Owned") != 1)
         {
             hediye_panel_araba.SetActive(true);
@@ -292,7 +292,7 @@ public class mainMenu1 : MonoBehaviour {
             PlayerPrefs.SetInt("Truck6", 1);
             PlayerPrefs.SetInt("varsayilan", 6);
         }
-        StartCoroutine(yazilarr());
+        StartCoroutine(bildirim_gonder());
         if (PlayerPrefs.GetInt("facebook") == 1)
         {
             face.GetChild(2).gameObject.SetActive(false);
@@ -316,18 +316,17 @@ public class mainMenu1 : MonoBehaviour {
                 level_button[i].GetChild(1).gameObject.SetActive(false);
                 level_button[i].GetChild(2).gameObject.SetActive(false);
                 level_button[i].GetChild(3).gameObject.SetActive(false);
-                deg = deg + 1;
+                acik_seviye_sayisi = acik_seviye_sayisi + 1;
 
             }
 
         }
-        RectTransform RECT = level_button[deg].GetComponent<RectTransform>();
-        RECT.sizeDelta = new Vector2(112, 161);
-        level_button[deg].GetComponent<Image>().sprite = secili;
-        level_button[deg].GetChild(0).gameObject.SetActive(false);
-        level_button[deg].GetChild(1).gameObject.SetActive(false);
-        level_button[deg].GetChild(2).gameObject.SetActive(false);
-        level_button[deg].GetChild(3).gameObject.SetActive(false);
+        level_button[acik_seviye_sayisi].GetComponent<RectTransform>().sizeDelta = new Vector2(112, 161);
+        level_button[acik_seviye_sayisi].GetComponent<Image>().sprite = secili;
+        level_button[acik_seviye_sayisi].GetChild(0).gameObject.SetActive(false);
+        level_button[acik_seviye_sayisi].GetChild(1).gameObject.SetActive(false);
+        level_button[acik_seviye_sayisi].GetChild(2).gameObject.SetActive(false);
+        level_button[acik_seviye_sayisi].GetChild(3).gameObject.SetActive(false);
 
 
 
@@ -337,9 +336,9 @@ public class mainMenu1 : MonoBehaviour {
 
         sound = PlayerPrefs.GetInt("Sound");
         music = PlayerPrefs.GetInt("Music");
-        int a = PlayerPrefs.GetInt("Quality");
-        dr.value = a;
-        QualitySettings.SetQualityLevel(a);
+        int kalite = PlayerPrefs.GetInt("Quality");
+        dr.value = kalite;
+        QualitySettings.SetQualityLevel(kalite);
 
         if (sound == 1)
         {
@@ -373,7 +372,7 @@ public class mainMenu1 : MonoBehaviour {
         Kariyerr.transform.GetChild(0).GetComponent<RectTransform>().anchoredPosition = new Vector2(-level_button[PlayerPrefs.GetInt("Seviye") - 1].GetComponent<RectTransform>().anchoredPosition.x , -level_button[PlayerPrefs.GetInt("Seviye") - 1].GetComponent<RectTransform>().anchoredPosition.y);
     }
 
-    IEnumerator yazilarr()
+    IEnumerator bildirim_gonder()
     {
         yield return new WaitForSeconds(1.5f);
         
@@ -388,7 +387,7 @@ public class mainMenu1 : MonoBehaviour {
     {
         if (PlayerPrefs.GetInt("Seviye") > 0)
         {
-            if (deg == PlayerPrefs.GetInt("Seviye") - 1)
+            if (acik_seviye_sayisi == PlayerPrefs.GetInt("Seviye") - 1)
             {
                 Kariyerr.transform.GetChild(0).GetComponent<RectTransform>().anchoredPosition = new Vector2(-level_button[PlayerPrefs.GetInt("Seviye") - 1].GetComponent<RectTransform>().anchoredPosition.x, -level_button[PlayerPrefs.GetInt("Seviye") - 1].GetComponent<RectTransform>().anchoredPosition.y);
                 secili_alti.GetComponent<RectTransform>().anchoredPosition = new Vector2(level_button[PlayerPrefs.GetInt("Seviye") - 1].GetComponent<RectTransform>().anchoredPosition.x, level_button[PlayerPrefs.GetInt("Seviye") - 1].GetComponent<RectTransform>().anchoredPosition.y - 60);
@@ -928,7 +927,7 @@ public class mainMenu1 : MonoBehaviour {
             particles = PlayerPrefs.GetInt("Particles");
             titresim = PlayerPrefs.GetInt("Titresim");
         }
-        i = PlayerPrefs.GetInt("kontrol");
+        kontrol_deg = PlayerPrefs.GetInt("kontrol");
         AdvancedBackroundPanel.gameObject.SetActive(true);
         Advanced.gameObject.SetActive(true);
         advanced = true;
@@ -2280,8 +2279,7 @@ public class mainMenu1 : MonoBehaviour {
                 PlayerPrefs.SetInt("varsayilan", 6);
                 PlayerPrefs.SetInt("arac_no", 5);
             }
-            int guc_para = PlayerPrefs.GetInt("Money") - Araclar.GetChild(SuAnkiDeger).GetComponent<specifications>().money;
-            PlayerPrefs.SetInt("Money", guc_para);
+            PlayerPrefs.SetInt("Money", PlayerPrefs.GetInt("Money") - Araclar.GetChild(SuAnkiDeger).GetComponent<specifications>().money);
             satin_alindi = true;
             uyari_panel = false;
             panel_uyari.SetActive(false);
@@ -2397,8 +2395,7 @@ public class mainMenu1 : MonoBehaviour {
         if (PlayerPrefs.GetInt("Gold") >= 500)
         {
             satin_alindi = true;
-            int altin = PlayerPrefs.GetInt("Gold") - 500;
-            PlayerPrefs.SetInt("Gold", altin);
+            PlayerPrefs.SetInt("Gold", PlayerPrefs.GetInt("Gold") - 500);
             panel_satin_alindi.gameObject.SetActive(true);
             panel_satin_alindi.GetChild(0).GetChild(1).GetComponent<Text>().text = halatsenibekliyor + " \n " + halatsenibekliyo2;
             PlayerPrefs.SetInt("halat_satin_alindi", 1);
@@ -2456,41 +2453,41 @@ public class mainMenu1 : MonoBehaviour {
     {
         if (j == 0)
         {
-            if (i != 2)
+            if (kontrol_deg != 2)
             {
-                i = i + 1;
+                kontrol_deg = kontrol_deg + 1;
             }
             else
             {
-                i = 0;
+                kontrol_deg = 0;
             }
         }
         if (j == 1)
         {
-            if (i != 0)
+            if (kontrol_deg != 0)
             {
-                i = i - 1;
+                kontrol_deg = kontrol_deg - 1;
             }
             else
             {
-                i = 2;
+                kontrol_deg = 2;
             }
         }
-        if (i == 0)
+        if (kontrol_deg == 0)
         {
             kontrol_obje.GetChild(0).gameObject.SetActive(true);
             kontrol_obje.GetChild(1).gameObject.SetActive(false);
             kontrol_obje.GetChild(2).gameObject.SetActive(false);
             PlayerPrefs.SetInt("kontrol", 0);
         }
-        else if (i == 1)
+        else if (kontrol_deg == 1)
         {
             kontrol_obje.GetChild(0).gameObject.SetActive(false);
             kontrol_obje.GetChild(1).gameObject.SetActive(true);
             kontrol_obje.GetChild(2).gameObject.SetActive(false);
             PlayerPrefs.SetInt("kontrol", 1);
         }
-        else if (i == 2)
+        else if (kontrol_deg == 2)
         {
             kontrol_obje.GetChild(0).gameObject.SetActive(false);
             kontrol_obje.GetChild(1).gameObject.SetActive(false);
