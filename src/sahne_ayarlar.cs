@@ -178,12 +178,12 @@ public class sahne_ayarlar : MonoBehaviour
 
     public int Oyunmoduu;
     /// <summary>
-    /// Sets up career level a. It picks the truck, trailer index, start side, optional extra
+    /// Sets up career level bolum. It picks the truck, trailer index, start side, optional extra
     /// trailer, time of day, weather and grip level. A value outside 1 to 35 changes nothing.
     /// </summary>
-    private void levelx(int a)
+    private void levelx(int bolum)
     {  
-        if (a == 1)
+        if (bolum == 1)
         {
 
             // Trucks 0 to 4 and 9 to 14 form two groups. A saved choice from either group is
@@ -210,7 +210,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 
-        if (a == 2) {
+        if (bolum == 2) {
             arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 0 || arac == 1 || arac == 2 || arac == 3 || arac == 4)
             {
@@ -229,7 +229,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
 		}
 		
-		if(a == 3) { 
+		if(bolum == 3) { 
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 0 || arac == 1 || arac == 2 || arac == 3 || arac == 4)
             {
@@ -248,7 +248,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
 		}
 		
-		if(a == 4) { 
+		if(bolum == 4) { 
 			
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 0 || arac == 1 || arac == 2 || arac == 3 || arac == 4)
@@ -268,7 +268,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
 		}
 		
-		if(a == 5) { 
+		if(bolum == 5) { 
 			
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 0 || arac == 1 || arac == 2 || arac == 3 || arac == 4)
@@ -288,7 +288,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
 		}
 		
-		if(a == 6) { 
+		if(bolum == 6) { 
 			
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 0 || arac == 1 || arac == 2 || arac == 3 || arac == 4)
@@ -308,7 +308,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 7) {
+		if(bolum == 7) {
 			
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 0 || arac == 1 || arac == 2 || arac == 3 || arac == 4)
@@ -330,7 +330,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 8) { 
+		if(bolum == 8) { 
 			
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 0 || arac == 1 || arac == 2 || arac == 3 || arac == 4)
@@ -351,7 +351,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 9) { 
+		if(bolum == 9) { 
 			
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 0 || arac == 1 || arac == 2 || arac == 3 || arac == 4)
@@ -372,7 +372,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 10) { 
+		if(bolum == 10) { 
 			
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 0 || arac == 1 || arac == 2 || arac == 3 || arac == 4)
@@ -392,7 +392,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 11) { 
+		if(bolum == 11) { 
 			
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 0 || arac == 1 || arac == 2 || arac == 3 || arac == 4)
@@ -412,7 +412,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 12) { 
+		if(bolum == 12) { 
 
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 0 || arac == 1 || arac == 2 || arac == 3 || arac == 4)
@@ -432,7 +432,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 13) { 
+		if(bolum == 13) { 
 
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 0 || arac == 1 || arac == 2 || arac == 3 || arac == 4)
@@ -453,7 +453,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 14) { 
+		if(bolum == 14) { 
 
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 0 || arac == 1 || arac == 2 || arac == 3 || arac == 4)
@@ -473,7 +473,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 15) { 
+		if(bolum == 15) { 
 
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 0 || arac == 1 || arac == 2 || arac == 3 || arac == 4)
@@ -492,7 +492,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().seviye = 0;
             GetComponent<DinamikFriction>().baslangic();
         }
-		if(a == 16) {
+		if(bolum == 16) {
 			
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 0 || arac == 1 || arac == 2 || arac == 3 || arac == 4)
@@ -512,7 +512,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 17) {   
+		if(bolum == 17) {   
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 0 || arac == 1 || arac == 2 || arac == 3 || arac == 4)
             {
@@ -532,7 +532,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 18) {
+		if(bolum == 18) {
 
 			arac = PlayerPrefs.GetInt("arac_no");
             // From level 18 on, a fixed truck of the first group is used in place of a random one.
@@ -553,7 +553,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 19) {
+		if(bolum == 19) {
 
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 0 || arac == 1 || arac == 2 || arac == 3 || arac == 4)
@@ -573,7 +573,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 20) {
+		if(bolum == 20) {
 
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 0 || arac == 1 || arac == 2 || arac == 3 || arac == 4)
@@ -593,7 +593,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 21) { 
+		if(bolum == 21) { 
 
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 0 || arac == 1 || arac == 2 || arac == 3 || arac == 4)
@@ -613,7 +613,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 22) {  
+		if(bolum == 22) {  
 
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 9 || arac == 10 || arac == 11 || arac == 12 || arac == 13 || arac == 14)
@@ -629,7 +629,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 23) {  
+		if(bolum == 23) {  
 			
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 9 || arac == 10 || arac == 11 || arac == 12 || arac == 13 || arac == 14)
@@ -646,7 +646,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 24) {
+		if(bolum == 24) {
 
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 9 || arac == 10 || arac == 11 || arac == 12 || arac == 13 || arac == 14)
@@ -662,7 +662,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 25) {
+		if(bolum == 25) {
 
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 9 || arac == 10 || arac == 11 || arac == 12 || arac == 13 || arac == 14)
@@ -678,7 +678,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 26) {
+		if(bolum == 26) {
 			
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 9 || arac == 10 || arac == 11 || arac == 12 || arac == 13 || arac == 14)
@@ -694,7 +694,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 27) {   
+		if(bolum == 27) {   
 			
 			// From level 27, a fixed truck of the second group is used.
 			arac = PlayerPrefs.GetInt("arac_no");
@@ -711,7 +711,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 28) {   
+		if(bolum == 28) {   
 
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 9 || arac == 10 || arac == 11 || arac == 12 || arac == 13 || arac == 14)
@@ -727,7 +727,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 29) {
+		if(bolum == 29) {
 
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 9 || arac == 10 || arac == 11 || arac == 12 || arac == 13 || arac == 14)
@@ -743,7 +743,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 30) {
+		if(bolum == 30) {
 
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 9 || arac == 10 || arac == 11 || arac == 12 || arac == 13 || arac == 14)
@@ -759,7 +759,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 31) {
+		if(bolum == 31) {
 			
 			arac = PlayerPrefs.GetInt("arac_no");
             if (arac == 9 || arac == 10 || arac == 11 || arac == 12 || arac == 13 || arac == 14)
@@ -775,7 +775,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 32) {
+		if(bolum == 32) {
 			
 			// From level 32, the saved truck is used unchanged.
 			arac = PlayerPrefs.GetInt("arac_no");
@@ -788,7 +788,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 33) {
+		if(bolum == 33) {
 			
 			arac = PlayerPrefs.GetInt("arac_no");
 			dorse = 9;
@@ -800,7 +800,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 34) {
+		if(bolum == 34) {
 			
 			arac = PlayerPrefs.GetInt("arac_no");
 			dorse = 11;
@@ -812,7 +812,7 @@ public class sahne_ayarlar : MonoBehaviour
             GetComponent<DinamikFriction>().baslangic();
         }
 		
-		if(a == 35) {
+		if(bolum == 35) {
 			
 			arac = PlayerPrefs.GetInt("arac_no");
 			dorse = 10;
@@ -1802,33 +1802,33 @@ public class sahne_ayarlar : MonoBehaviour
     public AudioClip[] aud;
     public GameObject KaybetPanel;
     /// <summary>
-    /// Each call waits one second, decrements a and starts the next call. Ticks 3, 2 and 1 play
+    /// Each call waits one second, decrements kalan and starts the next call. Ticks 3, 2 and 1 play
     /// aud[0..2] and reaching 0 plays aud[3]. aud needs at least four clips.
     /// </summary>
-    IEnumerator geri_sayim(int a)
+    IEnumerator geri_sayim(int kalan)
     {
 
         yield return new WaitForSeconds(1);
-        a -= 1;
-        if (a != 0)
+        kalan -= 1;
+        if (kalan != 0)
         {
-            if (a == 3)
+            if (kalan == 3)
             {
                 GetComponent<AudioSource>().clip = aud[0];
                 GetComponent<AudioSource>().Play();
             }
-            else if (a == 2)
+            else if (kalan == 2)
             {
                 GetComponent<AudioSource>().clip = aud[1];
                 GetComponent<AudioSource>().Play();
             }
-            else if (a == 1)
+            else if (kalan == 1)
             {
                 GetComponent<AudioSource>().clip = aud[2];
                 GetComponent<AudioSource>().Play();
             }
-            StartCoroutine(geri_sayim(a));
-            panel_geri_sayim.GetChild(1).GetComponent<Text>().text = a.ToString();
+            StartCoroutine(geri_sayim(kalan));
+            panel_geri_sayim.GetChild(1).GetComponent<Text>().text = kalan.ToString();
 
         }
         else {
