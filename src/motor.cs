@@ -42,12 +42,12 @@ public class motor : MonoBehaviour
 		ConfigurableJoint iki = tekerlerDonen[1].GetComponent<ConfigurableJoint>();
 		// These default to the first joint, so with fewer than four steered wheels the third and
 		// fourth entries are never read.
-		ConfigurableJoint ubb = tekerlerDonen[0].GetComponent<ConfigurableJoint>();
-		ConfigurableJoint dpp = tekerlerDonen[0].GetComponent<ConfigurableJoint>();
+		ConfigurableJoint uc = tekerlerDonen[0].GetComponent<ConfigurableJoint>();
+		ConfigurableJoint dort = tekerlerDonen[0].GetComponent<ConfigurableJoint>();
 		if(tekerlerDonen.Length == 4)
 		{
-			ubb = tekerlerDonen[2].GetComponent<ConfigurableJoint>();
-			dpp = tekerlerDonen[3].GetComponent<ConfigurableJoint>();
+			uc = tekerlerDonen[2].GetComponent<ConfigurableJoint>();
+			dort = tekerlerDonen[3].GetComponent<ConfigurableJoint>();
 		}
 		
 		if(Input.GetKey(KeyCode.A))
@@ -58,8 +58,8 @@ public class motor : MonoBehaviour
 			iki.targetRotation = Quaternion.Slerp(iki.targetRotation, new Quaternion(1, 0, 0, 1), Time.deltaTime / 2 * hiz);
 			if(tekerlerDonen.Length == 4)
 			{
-				ubb.targetRotation = Quaternion.Slerp(ubb.targetRotation, new Quaternion(1, 0, 0, 1), Time.deltaTime / 2 * hiz);
-				dpp.targetRotation = Quaternion.Slerp(dpp.targetRotation, new Quaternion(1, 0, 0, 1), Time.deltaTime / 2 * hiz);
+				uc.targetRotation = Quaternion.Slerp(uc.targetRotation, new Quaternion(1, 0, 0, 1), Time.deltaTime / 2 * hiz);
+				dort.targetRotation = Quaternion.Slerp(dort.targetRotation, new Quaternion(1, 0, 0, 1), Time.deltaTime / 2 * hiz);
 			}
 		}
 		// The else below pairs only with D, so holding A alone leaves the centring branch off.
@@ -69,8 +69,8 @@ public class motor : MonoBehaviour
 			iki.targetRotation = Quaternion.Slerp(iki.targetRotation, new Quaternion(-1, 0, 0, 1), Time.deltaTime / 2 * hiz);
 			if(tekerlerDonen.Length == 4)
 			{
-				ubb.targetRotation = Quaternion.Slerp(ubb.targetRotation, new Quaternion(-1, 0, 0, 1), Time.deltaTime / 2 * hiz);
-				dpp.targetRotation = Quaternion.Slerp(dpp.targetRotation, new Quaternion(-1, 0, 0, 1), Time.deltaTime / 2 * hiz);
+				uc.targetRotation = Quaternion.Slerp(uc.targetRotation, new Quaternion(-1, 0, 0, 1), Time.deltaTime / 2 * hiz);
+				dort.targetRotation = Quaternion.Slerp(dort.targetRotation, new Quaternion(-1, 0, 0, 1), Time.deltaTime / 2 * hiz);
 			}
 		}
 		else if(!Input.GetKey(KeyCode.D) && !Input.GetKey(KeyCode.A))
@@ -81,8 +81,8 @@ public class motor : MonoBehaviour
 			iki.targetRotation = Quaternion.Slerp(iki.targetRotation, new Quaternion(0, 0, 0, 1), Time.deltaTime / 2 * hiz * 5);
 			if(tekerlerDonen.Length == 4)
 			{
-				ubb.targetRotation = Quaternion.Slerp(ubb.targetRotation, new Quaternion(0, 0, 0, 1), Time.deltaTime / 2 * hiz);
-				dpp.targetRotation = Quaternion.Slerp(dpp.targetRotation, new Quaternion(0, 0, 0, 1), Time.deltaTime / 2 * hiz);
+				uc.targetRotation = Quaternion.Slerp(uc.targetRotation, new Quaternion(0, 0, 0, 1), Time.deltaTime / 2 * hiz);
+				dort.targetRotation = Quaternion.Slerp(dort.targetRotation, new Quaternion(0, 0, 0, 1), Time.deltaTime / 2 * hiz);
 			}
 		}
 	}

@@ -2,17 +2,17 @@ using UnityEngine;
 
 public class printer : MonoBehaviour 
 {
-	IsGround gruondIs;
+	IsGround groundCheck;
 	public float torque;
 
 	void Start ()
 	{
-		gruondIs = GetComponent<IsGround>();
+		groundCheck = GetComponent<IsGround>();
 	}
 	
 	void FixedUpdate ()
 	{
-		if(gruondIs.Ground)
+		if(groundCheck.Ground)
 		{
 			// A roll (z) modulo 180 below 90 is turned back by torque about the forward axis, above
 			// 90 the other way; a one degree band near 0 and 180 is left alone.

@@ -19,7 +19,7 @@ public class truckk_yeni : MonoBehaviour
     /// on-screen SteeringWheel on Direk, 2 is device tilt.
     /// </summary>
     int kontroltip;
-    int egg;
+    int hizKmh;
     [Header("")]
     public AudioClip idleClip;
     public AudioClip StartClip;
@@ -48,7 +48,7 @@ public class truckk_yeni : MonoBehaviour
     /// </summary>
     public int currentGear;
     public float WheelRPM;
-    private float afterGear;
+    private float previousGear;
     /// <summary>
     /// Indexed as DisliSayisi[currentGear + 1], so gear g reads element g + 1. The array must reach
     /// index (highest gear + 1), for example at least 5 elements for gear 3.
@@ -88,7 +88,7 @@ public class truckk_yeni : MonoBehaviour
     /// <summary>
     /// Holds the angular velocity of the slowest wheel each frame; see the search before WheelRPM.
     /// </summary>
-    Vector3 Minn = new Vector3(10000f, 10000f, 10000f);
+    Vector3 SlowestWheelVel = new Vector3(10000f, 10000f, 10000f);
 
     [Header("")]
     public bool gas;
@@ -109,7 +109,7 @@ public class truckk_yeni : MonoBehaviour
     /// Picks which low-RPM exhaust effect is fed. It starts true (Gass), and becomes false once RPM
     /// has passed 3000 under gas, after which Gass2 is fed instead.
     /// </summary>
-    bool deg = true;
+    bool gassKullan = true;
 
 
 
@@ -146,7 +146,7 @@ public class truckk_yeni : MonoBehaviour
     /// True while the one-time engine start effects still run. Duman_bitirme clears it 2 s after
     /// the engine catches, and stopping the engine sets it back to true.
     /// </summary>
-    bool temp = true;
+    bool baslangicEfekti = true;
 
 
 
@@ -266,19 +266,19 @@ public class truckk_yeni : MonoBehaviour
     IEnumerator HizYazirma()
     {
         yield return new WaitForSeconds(0.5f);
-        egg = (int)(MainMesh.GetComponent<Rigidbody>().velocity.magnitude * 3.6f);
-        te1.text = egg.ToString("");
+        hizKmh = (int)(MainMesh.GetComponent<Rigidbody>().velocity.magnitude * 3.6f);
+        te1.text = hizKmh.ToString("");
         te.text = currentGear.ToString("");
         StartCoroutine(HizYazirma());
     }
     /// <summary>
     /// Ends the start-up smoke after 2 s. It takes one Lerp step of emission toward 0, and clearing
-    /// temp stops the start block from feeding Gass again.
+    /// baslangicEfekti stops the start block from feeding Gass again.
     /// </summary>
     IEnumerator Duman_bitirme()
     {
         yield return new WaitForSeconds(2f);
-        temp = false;
+        baslangicEfekti = false;
         Gass.GetComponent<ParticleSystem>().emissionRate = Mathf.Lerp(Gass.GetComponent<ParticleSystem>().emissionRate, 0, 5 * Time.deltaTime);
     }
     /// <summary>
@@ -334,7 +334,7 @@ public class truckk_yeni : MonoBehaviour
             else if (calistir == true)
             {
                 calistir = false;
-                temp = true;
+                baslangicEfekti = true;
                 idleSound.GetComponent<AudioSource>().enabled = false;
                 HighSound.GetComponent<AudioSource>().enabled = false;
                 NormalSound.GetComponent<AudioSource>().enabled = false;
@@ -365,7 +365,7 @@ public class truckk_yeni : MonoBehaviour
         // false and no driving, steering or gear code runs.
         if (StartSound.GetComponent<AudioSource>().time > StartSound.GetComponent<AudioSource>().clip.length * 0.90f && calistir == true)
         {
-            if (temp)
+            if (baslangicEfekti)
             {
                 for (int i = 0; i < isiklar.Length; i++)
                 {
@@ -376,7 +376,7 @@ public class truckk_yeni : MonoBehaviour
                 Gass.GetComponent<ParticleSystem>().startLifetime = Mathf.Lerp(Gass.GetComponent<ParticleSystem>().startLifetime, UnityEngine.Random.Range(gass_startlifetime_min, gass_startlifetime_max), 5 * Time.deltaTime);
                 Gass.GetComponent<ParticleSystem>().startSize = Mathf.Lerp(Gass.GetComponent<ParticleSystem>().startSize, UnityEngine.Random.Range(gass_startsize_min, gass_startsize_max), 5 * Time.deltaTime);
 
-                // While temp is true, this block runs every frame until Duman_bitirme clears it.
+                // While baslangicEfekti is true, this block runs every frame until Duman_bitirme clears it.
                 StartCoroutine(Duman_bitirme());
                 // Releases the start lock: spring 0 leaves the wheels free to turn.
                 for (int i = 0; i < Wheels.Length; i++)
@@ -460,31 +460,31 @@ public class truckk_yeni : MonoBehaviour
             }
             hiz = Mathf.Sqrt(hiz);
             // Finds the slowest-turning wheel, starting from a limit of magnitude about 173. If
-            // every wheel spins faster than that, Minn keeps the (100,100,100) limit.
-            Minn = new Vector3(100f, 100f, 100f);
+            // every wheel spins faster than that, SlowestWheelVel keeps the (100,100,100) limit.
+            SlowestWheelVel = new Vector3(100f, 100f, 100f);
             for (int i = 0; i < Wheels.Length; i++)
             {
-                if (Mathf.Min(Minn.magnitude, Wheels[i].GetComponent<Rigidbody>().angularVelocity.magnitude) != Minn.magnitude)
+                if (Mathf.Min(SlowestWheelVel.magnitude, Wheels[i].GetComponent<Rigidbody>().angularVelocity.magnitude) != SlowestWheelVel.magnitude)
                 {
-                    Minn = Wheels[i].GetComponent<Rigidbody>().angularVelocity;
+                    SlowestWheelVel = Wheels[i].GetComponent<Rigidbody>().angularVelocity;
                 }
             }
 
 
-            // Left and Right are replaced by the rear steering joints only when DxD is set
+            // RearLeft and RearRight are replaced by the rear steering joints only when DxD is set
             // (four-wheel steering, indices 2 and 3).
-            ConfigurableJoint Left = WheelsSteering[0].GetComponent<ConfigurableJoint>();
-            ConfigurableJoint Right = WheelsSteering[0].GetComponent<ConfigurableJoint>();
+            ConfigurableJoint RearLeft = WheelsSteering[0].GetComponent<ConfigurableJoint>();
+            ConfigurableJoint RearRight = WheelsSteering[0].GetComponent<ConfigurableJoint>();
             // Engine RPM from the slowest wheel: ω × 8000 / 2π / 0.7 / gear. For ω = 10 rad/s in
             // gear 2, that is 80000 / 2 / 3.14 / 0.7 / 2 ≈ 9099.
-            WheelRPM = Minn.magnitude * 8000f / 2f / 3.14f / 0.7f / ((float)currentGear * 1f);
+            WheelRPM = SlowestWheelVel.magnitude * 8000f / 2f / 3.14f / 0.7f / currentGear;
 
-            ConfigurableJoint Lefte1 = WheelsSteering[0].GetComponent<ConfigurableJoint>();
-            ConfigurableJoint Righte2 = WheelsSteering[1].GetComponent<ConfigurableJoint>();
+            ConfigurableJoint FrontLeft = WheelsSteering[0].GetComponent<ConfigurableJoint>();
+            ConfigurableJoint FrontRight = WheelsSteering[1].GetComponent<ConfigurableJoint>();
             if (DxD)
             {
-                Left = WheelsSteering[2].GetComponent<ConfigurableJoint>();
-                Right = WheelsSteering[3].GetComponent<ConfigurableJoint>();
+                RearLeft = WheelsSteering[2].GetComponent<ConfigurableJoint>();
+                RearRight = WheelsSteering[3].GetComponent<ConfigurableJoint>();
             }
 
             // Button steering eases toward full lock. The rate scales with the fourth root of
@@ -495,34 +495,34 @@ public class truckk_yeni : MonoBehaviour
             {
                 if (sol)
                 {
-                    Lefte1.targetRotation = Quaternion.Slerp(Lefte1.targetRotation, new Quaternion(1f, 0f, 0f, 1f), Time.deltaTime / 2f / Mathf.Sqrt(hiz) * DireksiyonSertligi);
-                    Righte2.targetRotation = Quaternion.Slerp(Righte2.targetRotation, new Quaternion(1f, 0f, 0f, 1f), Time.deltaTime / 2f / Mathf.Sqrt(hiz) * DireksiyonSertligi);
+                    FrontLeft.targetRotation = Quaternion.Slerp(FrontLeft.targetRotation, new Quaternion(1f, 0f, 0f, 1f), Time.deltaTime / 2f / Mathf.Sqrt(hiz) * DireksiyonSertligi);
+                    FrontRight.targetRotation = Quaternion.Slerp(FrontRight.targetRotation, new Quaternion(1f, 0f, 0f, 1f), Time.deltaTime / 2f / Mathf.Sqrt(hiz) * DireksiyonSertligi);
                     if (DxD)
                     {
-                        Left.targetRotation = Quaternion.Slerp(Left.targetRotation, new Quaternion(1f, 0f, 0f, 1f), Time.deltaTime / 2f / Mathf.Sqrt(hiz) * DireksiyonSertligi);
-                        Right.targetRotation = Quaternion.Slerp(Right.targetRotation, new Quaternion(1f, 0f, 0f, 1f), Time.deltaTime / 2f / Mathf.Sqrt(hiz) * DireksiyonSertligi);
+                        RearLeft.targetRotation = Quaternion.Slerp(RearLeft.targetRotation, new Quaternion(1f, 0f, 0f, 1f), Time.deltaTime / 2f / Mathf.Sqrt(hiz) * DireksiyonSertligi);
+                        RearRight.targetRotation = Quaternion.Slerp(RearRight.targetRotation, new Quaternion(1f, 0f, 0f, 1f), Time.deltaTime / 2f / Mathf.Sqrt(hiz) * DireksiyonSertligi);
                     }
                 }
                 else if (sag)
                 {
-                    Lefte1.targetRotation = Quaternion.Slerp(Lefte1.targetRotation, new Quaternion(-1f, 0f, 0f, 1f), Time.deltaTime / 2f / Mathf.Sqrt(hiz) * DireksiyonSertligi);
-                    Righte2.targetRotation = Quaternion.Slerp(Righte2.targetRotation, new Quaternion(-1f, 0f, 0f, 1f), Time.deltaTime / 2f / Mathf.Sqrt(hiz) * DireksiyonSertligi);
+                    FrontLeft.targetRotation = Quaternion.Slerp(FrontLeft.targetRotation, new Quaternion(-1f, 0f, 0f, 1f), Time.deltaTime / 2f / Mathf.Sqrt(hiz) * DireksiyonSertligi);
+                    FrontRight.targetRotation = Quaternion.Slerp(FrontRight.targetRotation, new Quaternion(-1f, 0f, 0f, 1f), Time.deltaTime / 2f / Mathf.Sqrt(hiz) * DireksiyonSertligi);
 
                     if (DxD)
                     {
-                        Left.targetRotation = Quaternion.Slerp(Left.targetRotation, new Quaternion(-1f, 0f, 0f, 1f), Time.deltaTime / 2f / Mathf.Sqrt(hiz) * DireksiyonSertligi);
-                        Right.targetRotation = Quaternion.Slerp(Right.targetRotation, new Quaternion(-1f, 0f, 0f, 1f), Time.deltaTime / 2f / Mathf.Sqrt(hiz) * DireksiyonSertligi);
+                        RearLeft.targetRotation = Quaternion.Slerp(RearLeft.targetRotation, new Quaternion(-1f, 0f, 0f, 1f), Time.deltaTime / 2f / Mathf.Sqrt(hiz) * DireksiyonSertligi);
+                        RearRight.targetRotation = Quaternion.Slerp(RearRight.targetRotation, new Quaternion(-1f, 0f, 0f, 1f), Time.deltaTime / 2f / Mathf.Sqrt(hiz) * DireksiyonSertligi);
                     }
                 }
                 else
                 {
-                    Lefte1.targetRotation = Quaternion.Slerp(Lefte1.targetRotation, new Quaternion(0f, 0f, 0f, 1f), Time.deltaTime * 2f * DireksiyonSertligi);
-                    Righte2.targetRotation = Quaternion.Slerp(Righte2.targetRotation, new Quaternion(0f, 0f, 0f, 1f), Time.deltaTime * 2f * DireksiyonSertligi);
+                    FrontLeft.targetRotation = Quaternion.Slerp(FrontLeft.targetRotation, new Quaternion(0f, 0f, 0f, 1f), Time.deltaTime * 2f * DireksiyonSertligi);
+                    FrontRight.targetRotation = Quaternion.Slerp(FrontRight.targetRotation, new Quaternion(0f, 0f, 0f, 1f), Time.deltaTime * 2f * DireksiyonSertligi);
 
                     if (DxD)
                     {
-                        Left.targetRotation = Quaternion.Slerp(Left.targetRotation, new Quaternion(0f, 0f, 0f, 1f), Time.deltaTime * 2f * DireksiyonSertligi);
-                        Right.targetRotation = Quaternion.Slerp(Right.targetRotation, new Quaternion(0f, 0f, 0f, 1f), Time.deltaTime * 2f * DireksiyonSertligi);
+                        RearLeft.targetRotation = Quaternion.Slerp(RearLeft.targetRotation, new Quaternion(0f, 0f, 0f, 1f), Time.deltaTime * 2f * DireksiyonSertligi);
+                        RearRight.targetRotation = Quaternion.Slerp(RearRight.targetRotation, new Quaternion(0f, 0f, 0f, 1f), Time.deltaTime * 2f * DireksiyonSertligi);
                     }
                 }
             }
@@ -531,22 +531,22 @@ public class truckk_yeni : MonoBehaviour
             // the input value.
             if (kontroltip == 1)
             {
-                Lefte1.targetRotation = new Quaternion(-Direk.GetComponent<SteeringWheel>().GetClampedValue() / 2f, 0f, 0f, 1f);
-                Righte2.targetRotation = new Quaternion(-Direk.GetComponent<SteeringWheel>().GetClampedValue() / 2f, 0f, 0f, 1f);
+                FrontLeft.targetRotation = new Quaternion(-Direk.GetComponent<SteeringWheel>().GetClampedValue() / 2f, 0f, 0f, 1f);
+                FrontRight.targetRotation = new Quaternion(-Direk.GetComponent<SteeringWheel>().GetClampedValue() / 2f, 0f, 0f, 1f);
                 if (DxD)
                 {
-                    Left.targetRotation = new Quaternion(-Direk.GetComponent<SteeringWheel>().GetClampedValue() / 2f, 0f, 0f, 1f);
-                    Right.targetRotation = new Quaternion(-Direk.GetComponent<SteeringWheel>().GetClampedValue() / 2f, 0f, 0f, 1f);
+                    RearLeft.targetRotation = new Quaternion(-Direk.GetComponent<SteeringWheel>().GetClampedValue() / 2f, 0f, 0f, 1f);
+                    RearRight.targetRotation = new Quaternion(-Direk.GetComponent<SteeringWheel>().GetClampedValue() / 2f, 0f, 0f, 1f);
                 }
             }
             if (kontroltip == 2)
             {
-                Lefte1.targetRotation = new Quaternion(-Input.acceleration.x / 2f, 0f, 0f, 1f);
-                Righte2.targetRotation = new Quaternion(-Input.acceleration.x / 2f, 0f, 0f, 1f);
+                FrontLeft.targetRotation = new Quaternion(-Input.acceleration.x / 2f, 0f, 0f, 1f);
+                FrontRight.targetRotation = new Quaternion(-Input.acceleration.x / 2f, 0f, 0f, 1f);
                 if (DxD)
                 {
-                    Left.targetRotation = new Quaternion(-Input.acceleration.x / 2f, 0f, 0f, 1f);
-                    Right.targetRotation = new Quaternion(-Input.acceleration.x / 2f, 0f, 0f, 1f);
+                    RearLeft.targetRotation = new Quaternion(-Input.acceleration.x / 2f, 0f, 0f, 1f);
+                    RearRight.targetRotation = new Quaternion(-Input.acceleration.x / 2f, 0f, 0f, 1f);
                 }
             }
 
@@ -579,23 +579,23 @@ public class truckk_yeni : MonoBehaviour
                 if (WheelRPM > GearUpValue && once && gas && !fren)
                 {
 
-                    afterGear = currentGear;
+                    previousGear = currentGear;
                     currentGear = 0;
 
-                    StartCoroutine(VitesAt(afterGear));
+                    StartCoroutine(VitesAt(previousGear));
                     once = false;
                 }
                 // Auto downshift. In first gear, or while braking, the gear is not set to neutral
                 // first. VitesDusur only lowers the gear from gear 2 or above in automatic mode.
                 if (WheelRPM < GearDownValue && once && Reverse == false)
                 {
-                    afterGear = currentGear;
+                    previousGear = currentGear;
                     if (currentGear != 1 && !fren)
                     {
                         currentGear = 0;
                     }
 
-                    StartCoroutine(VitesDusur(afterGear));
+                    StartCoroutine(VitesDusur(previousGear));
                     once = false;
                 }
             }
@@ -628,22 +628,22 @@ public class truckk_yeni : MonoBehaviour
                 // Manual upshifts stop at gear 3; a refused press is dropped.
                 if (vitesArtir && currentGear < 3)
                 {
-                    afterGear = currentGear;
+                    previousGear = currentGear;
                     currentGear = 0;
 
-                    StartCoroutine(VitesAt(afterGear));
+                    StartCoroutine(VitesAt(previousGear));
                     once = false;
                 }
                 vitesArtir = false;
                 if (vitesDusur)
                 {
-                    afterGear = currentGear;
+                    previousGear = currentGear;
                     if (currentGear != 1)
                     {
                         currentGear = 0;
                     }
 
-                    StartCoroutine(VitesDusur(afterGear));
+                    StartCoroutine(VitesDusur(previousGear));
                     once = false;
                     vitesDusur = false;
                 }
@@ -667,19 +667,19 @@ public class truckk_yeni : MonoBehaviour
                     angularXDrive.maximumForce = 2e+09f;
                     Wheels[i].GetComponent<ConfigurableJoint>().angularXDrive = angularXDrive;
                 }
-                // Exhaust effects by RPM band. Below 3000 it is the low-rev smoke, Gass until deg
+                // Exhaust effects by RPM band. Below 3000 it is the low-rev smoke, Gass until gassKullan
                 // clears and Gass2 after. From 3000 to 10000 it is the fan effect AraGass, while
                 // the others fade out.
                 if (WheelRPM > 0 && WheelRPM < 3000f)
                 {
-                    if (deg)
+                    if (gassKullan)
                     {
                         Gass.GetComponent<ParticleSystem>().startSpeed = Mathf.Lerp(Gass.GetComponent<ParticleSystem>().startSpeed, UnityEngine.Random.Range(gass_speed_min, gass_speed_max), 5 * Time.deltaTime);
                         Gass.GetComponent<ParticleSystem>().emissionRate = Mathf.Lerp(Gass.GetComponent<ParticleSystem>().emissionRate, gass_emission, 5 * Time.deltaTime);
                         Gass.GetComponent<ParticleSystem>().startLifetime = Mathf.Lerp(Gass.GetComponent<ParticleSystem>().startLifetime, UnityEngine.Random.Range(gass_startlifetime_min, gass_startlifetime_max), 5 * Time.deltaTime);
                         Gass.GetComponent<ParticleSystem>().startSize = Mathf.Lerp(Gass.GetComponent<ParticleSystem>().startSize, UnityEngine.Random.Range(gass_startsize_min, gass_startsize_max), 5 * Time.deltaTime);
                     }
-                    if (!deg)
+                    if (!gassKullan)
                     {
 
                         Gass2.GetComponent<ParticleSystem>().startSpeed = Mathf.Lerp(Gass2.GetComponent<ParticleSystem>().startSpeed, UnityEngine.Random.Range(gass2_speed_min, gass2_speed_max), 5 * Time.deltaTime);
@@ -695,7 +695,7 @@ public class truckk_yeni : MonoBehaviour
                 }
                 else if (WheelRPM > 3000f && WheelRPM < 10000f)
                 {
-                    deg = false;
+                    gassKullan = false;
                     Gass.GetComponent<ParticleSystem>().startSpeed = Mathf.Lerp(Gass.GetComponent<ParticleSystem>().startSpeed, 0f, 3 * Time.deltaTime);
                     Gass.GetComponent<ParticleSystem>().emissionRate = Mathf.Lerp(Gass.GetComponent<ParticleSystem>().emissionRate, 0f, 3 * Time.deltaTime);
                     Gass.GetComponent<ParticleSystem>().startLifetime = Mathf.Lerp(Gass.GetComponent<ParticleSystem>().startLifetime, 0f, 3 * Time.deltaTime);
@@ -707,10 +707,10 @@ public class truckk_yeni : MonoBehaviour
                     AraGass.GetComponent<ParticleSystem>().startSize = Mathf.Lerp(AraGass.GetComponent<ParticleSystem>().startSize, UnityEngine.Random.Range(Aragass_startsize_min, Aragass_startsize_max), 3 * Time.deltaTime);
 
 
-                    Gass2.GetComponent<ParticleSystem>().startSpeed = Mathf.Lerp(Gass2.GetComponent<ParticleSystem>().startSpeed, 0, 1 * Time.deltaTime);
-                    Gass2.GetComponent<ParticleSystem>().emissionRate = Mathf.Lerp(Gass2.GetComponent<ParticleSystem>().emissionRate, 0, 1 * Time.deltaTime);
-                    Gass2.GetComponent<ParticleSystem>().startLifetime = Mathf.Lerp(Gass2.GetComponent<ParticleSystem>().startLifetime, 0, 1 * Time.deltaTime);
-                    Gass2.GetComponent<ParticleSystem>().startSize = Mathf.Lerp(Gass2.GetComponent<ParticleSystem>().startSize, 0, 1 * Time.deltaTime);
+                    Gass2.GetComponent<ParticleSystem>().startSpeed = Mathf.Lerp(Gass2.GetComponent<ParticleSystem>().startSpeed, 0, Time.deltaTime);
+                    Gass2.GetComponent<ParticleSystem>().emissionRate = Mathf.Lerp(Gass2.GetComponent<ParticleSystem>().emissionRate, 0, Time.deltaTime);
+                    Gass2.GetComponent<ParticleSystem>().startLifetime = Mathf.Lerp(Gass2.GetComponent<ParticleSystem>().startLifetime, 0, Time.deltaTime);
+                    Gass2.GetComponent<ParticleSystem>().startSize = Mathf.Lerp(Gass2.GetComponent<ParticleSystem>().startSize, 0, Time.deltaTime);
                 }
 
                 if (Wheels[0].GetComponent<Rigidbody>().angularVelocity.x * Wheels[0].transform.right.x < 0f && !manuelGear)
@@ -740,7 +740,7 @@ public class truckk_yeni : MonoBehaviour
                     // real forward gear. It scales by RPM × side ratio × Power × the gear entry.
                     if (MainMesh.GetComponent<Rigidbody>().velocity.magnitude < 20f && wheelSens * WheelRPM < GearUpValue && currentGear != 0 && currentGear != -1 && differentialRatioRight != float.NaN)
                     {
-                        Wheels[n].GetComponent<Rigidbody>().AddTorque(RPM * differentialRatioRight * Wheels[n].transform.right * Power * Time.deltaTime * (1 * DisliSayisi[currentGear + 1]), ForceMode.Force);
+                        Wheels[n].GetComponent<Rigidbody>().AddTorque(RPM * differentialRatioRight * Wheels[n].transform.right * Power * Time.deltaTime * DisliSayisi[currentGear + 1], ForceMode.Force);
                     }
                     // Manual reverse with gas pushes backward, but only below 3 m/s.
                     if (manuelGear && currentGear == -1)
@@ -759,7 +759,7 @@ public class truckk_yeni : MonoBehaviour
                     }
                     if (MainMesh.GetComponent<Rigidbody>().velocity.magnitude < 20f && wheelSens * WheelRPM < GearUpValue && currentGear != 0 && currentGear != -1 && differentialRatioLeft != float.NaN)
                     {
-                        Wheels[m].GetComponent<Rigidbody>().AddTorque(RPM * differentialRatioLeft * Wheels[m].transform.right * Power * Time.deltaTime * (1 * DisliSayisi[currentGear + 1]), ForceMode.Force);
+                        Wheels[m].GetComponent<Rigidbody>().AddTorque(RPM * differentialRatioLeft * Wheels[m].transform.right * Power * Time.deltaTime * DisliSayisi[currentGear + 1], ForceMode.Force);
                     }
                     if (manuelGear && currentGear == -1)
                     {
@@ -868,14 +868,14 @@ public class truckk_yeni : MonoBehaviour
                             Wheels[i].GetComponent<Rigidbody>().AddTorque(-RPM * Wheels[i].transform.right * GeriHiz * Time.deltaTime, ForceMode.Force);
                             if (Mathf.Abs(WheelRPM) > 0 && Mathf.Abs(WheelRPM) < 3000f)
                             {
-                                if (deg)
+                                if (gassKullan)
                                 {
                                     Gass.GetComponent<ParticleSystem>().startSpeed = Mathf.Lerp(Gass.GetComponent<ParticleSystem>().startSpeed, UnityEngine.Random.Range(gass_speed_min, gass_speed_max), 5 * Time.deltaTime);
                                     Gass.GetComponent<ParticleSystem>().emissionRate = Mathf.Lerp(Gass.GetComponent<ParticleSystem>().emissionRate, gass_emission, 5 * Time.deltaTime);
                                     Gass.GetComponent<ParticleSystem>().startLifetime = Mathf.Lerp(Gass.GetComponent<ParticleSystem>().startLifetime, UnityEngine.Random.Range(gass_startlifetime_min, gass_startlifetime_max), 5 * Time.deltaTime);
                                     Gass.GetComponent<ParticleSystem>().startSize = Mathf.Lerp(Gass.GetComponent<ParticleSystem>().startSize, UnityEngine.Random.Range(gass_startsize_min, gass_startsize_max), 5 * Time.deltaTime);
                                 }
-                                if (!deg)
+                                if (!gassKullan)
                                 {
                                     Gass2.GetComponent<ParticleSystem>().startSpeed = Mathf.Lerp(Gass2.GetComponent<ParticleSystem>().startSpeed, UnityEngine.Random.Range(gass2_speed_min, gass2_speed_max), 5 * Time.deltaTime);
                                     Gass2.GetComponent<ParticleSystem>().emissionRate = Mathf.Lerp(Gass2.GetComponent<ParticleSystem>().emissionRate, gass2_emission, 5 * Time.deltaTime);
@@ -891,7 +891,7 @@ public class truckk_yeni : MonoBehaviour
                             else if (Mathf.Abs(WheelRPM) > 3000f && Mathf.Abs(WheelRPM) < 12000f)
                             {
 
-                                deg = false;
+                                gassKullan = false;
                                 Gass.GetComponent<ParticleSystem>().startSpeed = Mathf.Lerp(Gass.GetComponent<ParticleSystem>().startSpeed, 0f, 3 * Time.deltaTime);
                                 Gass.GetComponent<ParticleSystem>().emissionRate = Mathf.Lerp(Gass.GetComponent<ParticleSystem>().emissionRate, 0f, 3 * Time.deltaTime);
                                 Gass.GetComponent<ParticleSystem>().startLifetime = Mathf.Lerp(Gass.GetComponent<ParticleSystem>().startLifetime, 0f, 3 * Time.deltaTime);
@@ -903,10 +903,10 @@ public class truckk_yeni : MonoBehaviour
                                 AraGass.GetComponent<ParticleSystem>().startSize = Mathf.Lerp(AraGass.GetComponent<ParticleSystem>().startSize, UnityEngine.Random.Range(Aragass_startsize_min, Aragass_startsize_max), 3 * Time.deltaTime);
 
 
-                                Gass2.GetComponent<ParticleSystem>().startSpeed = Mathf.Lerp(Gass2.GetComponent<ParticleSystem>().startSpeed, 0, 1 * Time.deltaTime);
-                                Gass2.GetComponent<ParticleSystem>().emissionRate = Mathf.Lerp(Gass2.GetComponent<ParticleSystem>().emissionRate, 0, 1 * Time.deltaTime);
-                                Gass2.GetComponent<ParticleSystem>().startLifetime = Mathf.Lerp(Gass2.GetComponent<ParticleSystem>().startLifetime, 0, 1 * Time.deltaTime);
-                                Gass2.GetComponent<ParticleSystem>().startSize = Mathf.Lerp(Gass2.GetComponent<ParticleSystem>().startSize, 0, 1 * Time.deltaTime);
+                                Gass2.GetComponent<ParticleSystem>().startSpeed = Mathf.Lerp(Gass2.GetComponent<ParticleSystem>().startSpeed, 0, Time.deltaTime);
+                                Gass2.GetComponent<ParticleSystem>().emissionRate = Mathf.Lerp(Gass2.GetComponent<ParticleSystem>().emissionRate, 0, Time.deltaTime);
+                                Gass2.GetComponent<ParticleSystem>().startLifetime = Mathf.Lerp(Gass2.GetComponent<ParticleSystem>().startLifetime, 0, Time.deltaTime);
+                                Gass2.GetComponent<ParticleSystem>().startSize = Mathf.Lerp(Gass2.GetComponent<ParticleSystem>().startSize, 0, Time.deltaTime);
                             }
                         }
                     }
@@ -979,14 +979,14 @@ public class truckk_yeni : MonoBehaviour
     /// before the shift. RPM restarts from 0 so it has to build up again. No shift is applied if
     /// the gear has been set to 5 in the meantime.
     /// </summary>
-    IEnumerator VitesAt(float after)
+    IEnumerator VitesAt(float fromGear)
     {
         BackGear = false;
         Reverse = false;
         yield return new WaitForSeconds(0.3f);
         if (currentGear != 5)
         {
-            currentGear = ((int)after + 1);
+            currentGear = ((int)fromGear + 1);
             RPM = 0f;
         }
         once = true;
@@ -995,16 +995,16 @@ public class truckk_yeni : MonoBehaviour
     /// Downshift after 0.1 s. RPM jumps to 14000 so the lower gear starts at high revs. Called with
     /// -1, it enters reverse, then after another 0.3 s sets RPM to -1000 and BackGear.
     /// </summary>
-    IEnumerator VitesDusur(float after)
+    IEnumerator VitesDusur(float fromGear)
     {
 
         yield return new WaitForSeconds(0.1f);
         if (currentGear >= 2 || manuelGear)
         {
-            currentGear = ((int)after - 1);
+            currentGear = ((int)fromGear - 1);
             RPM = 14000f;
         }
-        if (after == -1f)
+        if (fromGear == -1f)
         {
             currentGear = -1;
             yield return new WaitForSeconds(0.3f);
@@ -1023,14 +1023,14 @@ public class truckk_yeni : MonoBehaviour
     {
         if (currentGear != 0)
         {
-            RightWheel = Wheels[0].GetComponent<Rigidbody>().angularVelocity.magnitude * 8000 / 2f / 3.14f / 0.7f / ((float)currentGear * 1f);
+            RightWheel = Wheels[0].GetComponent<Rigidbody>().angularVelocity.magnitude * 8000 / 2f / 3.14f / 0.7f / currentGear;
             if (DxD)
             {
-                LeftWheel = Wheels[4].GetComponent<Rigidbody>().angularVelocity.magnitude * 8000 / 2f / 3.14f / 0.7f / ((float)currentGear * 1f);
+                LeftWheel = Wheels[4].GetComponent<Rigidbody>().angularVelocity.magnitude * 8000 / 2f / 3.14f / 0.7f / currentGear;
             }
             else
             {
-                LeftWheel = Wheels[2].GetComponent<Rigidbody>().angularVelocity.magnitude * 8000 / 2f / 3.14f / 0.7f / ((float)currentGear * 1f);
+                LeftWheel = Wheels[2].GetComponent<Rigidbody>().angularVelocity.magnitude * 8000 / 2f / 3.14f / 0.7f / currentGear;
             }
             // Difference clamped to ±50. Example: right 100 and left 80 give a difference of 20.
             // The right ratio is (180 + 5 + 20) / 180, which Lerp clamps to 1. The left ratio is
