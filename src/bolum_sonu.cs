@@ -13,7 +13,7 @@ public class bolum_sonu : MonoBehaviour {
     private int yuk_yuzdesi;	                                    
     private int level_tam;										    
     private int zaman;
-    private int kazanilan;
+    private int toplam_para;
     private int kazanc;
     private int kalan_yuk, toplam_yuk;
 
@@ -214,8 +214,7 @@ public class bolum_sonu : MonoBehaviour {
                             // next pass (i = 1) does not match again and it pays only once.
                             if (PlayerPrefs.GetInt("level") == 0)
                             {
-                                int ik = PlayerPrefs.GetInt("level") + 1;					//0 - 35
-                                PlayerPrefs.SetInt("level", ik);
+                                PlayerPrefs.SetInt("level", PlayerPrefs.GetInt("level") + 1);					//0 - 35
                             }
                             if (PlayerPrefs.GetInt("level") == 1)
                             {
@@ -403,17 +402,15 @@ public class bolum_sonu : MonoBehaviour {
                             // whole number and does not round up; kazanc equals level_tam here
                             // because zaman is 0.
                             kazanc = ((int)Mathf.Ceil(PlayerPrefs.GetInt("kazanilan") * kalan_yuk / toplam_yuk)) + zaman;
-                            kazanilan = PlayerPrefs.GetInt("Money") + kazanc;
-                            PlayerPrefs.SetInt("Money", kazanilan);
+                            toplam_para = PlayerPrefs.GetInt("Money") + kazanc;
+                            PlayerPrefs.SetInt("Money", toplam_para);
                             // Gold is topped up with this level's kazan_gold (0 unless it is a
                             // gold level).
-                            int GoldMiktari = PlayerPrefs.GetInt("Gold") + PlayerPrefs.GetInt("kazan_gold");
-                            PlayerPrefs.SetInt("Gold", GoldMiktari);
+                            PlayerPrefs.SetInt("Gold", PlayerPrefs.GetInt("Gold") + PlayerPrefs.GetInt("kazan_gold"));
                             // lock counts the unlocked levels; it goes up by one on each
                             // first-time clear, and Update shows lock + 1 as the newly opened
                             // level.
-                            int lock1 = PlayerPrefs.GetInt("lock") + 1;
-                            PlayerPrefs.SetInt("lock", lock1);
+                            PlayerPrefs.SetInt("lock", PlayerPrefs.GetInt("lock") + 1);
                             // finish starts the count-up animation in Update; tekrar, zaman_karsi
                             // and serbest_mod play the same animation for the other outcomes.
                             finish = true;
@@ -426,8 +423,7 @@ public class bolum_sonu : MonoBehaviour {
                             #region Miktar
                             if (PlayerPrefs.GetInt("level") == 0)
                             {
-                                int ik = PlayerPrefs.GetInt("level") + 1;
-                                PlayerPrefs.SetInt("level", ik);
+                                PlayerPrefs.SetInt("level", PlayerPrefs.GetInt("level") + 1);
                             }
                             if (PlayerPrefs.GetInt("level") == 1)
                             {
@@ -577,8 +573,8 @@ public class bolum_sonu : MonoBehaviour {
                             kazanc = ((int)Mathf.Ceil(PlayerPrefs.GetInt("kazanilan") * kalan_yuk / toplam_yuk)) + zaman;
                             // This repeats the kazanc formula, so the money added equals the
                             // earnings shown.
-                            kazanilan = PlayerPrefs.GetInt("Money") + PlayerPrefs.GetInt("kazanilan") * kalan_yuk / toplam_yuk;
-                            PlayerPrefs.SetInt("Money", kazanilan);
+                            toplam_para = PlayerPrefs.GetInt("Money") + PlayerPrefs.GetInt("kazanilan") * kalan_yuk / toplam_yuk;
+                            PlayerPrefs.SetInt("Money", toplam_para);
                             tekrar = true;
                         }
                         break;
@@ -611,15 +607,15 @@ public class bolum_sonu : MonoBehaviour {
                     zaman = 300;
                 }
                 kazanc = PlayerPrefs.GetInt("kazanilan");
-                kazanilan = PlayerPrefs.GetInt("Money") + PlayerPrefs.GetInt("kazanilan");
-                PlayerPrefs.SetInt("Money", kazanilan);
+                toplam_para = PlayerPrefs.GetInt("Money") + PlayerPrefs.GetInt("kazanilan");
+                PlayerPrefs.SetInt("Money", toplam_para);
                 kontrol = false;
                 zaman_karsi = true;
                 
             }
 
             // Mode 6 pays 1500 scaled by cargo kept in integer arithmetic. For example, 1500 * 3 /
-            // 4 = 1125, and with toplam_yuk 0 it would divide by zero, though line 150 throws
+            // 4 = 1125, and with toplam_yuk 0 it would divide by zero, though the cargo percentage throws
             // first.
             if (PlayerPrefs.GetInt("oyun_modu") == 6)
             {
@@ -628,8 +624,8 @@ public class bolum_sonu : MonoBehaviour {
                 zaman = 0;
                 PlayerPrefs.SetInt("kazanilan", 1500);//1500
                 kazanc = PlayerPrefs.GetInt("kazanilan") * kalan_yuk / toplam_yuk + zaman;
-                kazanilan = PlayerPrefs.GetInt("Money") + PlayerPrefs.GetInt("kazanilan") * kalan_yuk / toplam_yuk;
-                PlayerPrefs.SetInt("Money", kazanilan);
+                toplam_para = PlayerPrefs.GetInt("Money") + PlayerPrefs.GetInt("kazanilan") * kalan_yuk / toplam_yuk;
+                PlayerPrefs.SetInt("Money", toplam_para);
                 kontrol = false;
                 serbest_mod = true;
             }

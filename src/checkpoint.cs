@@ -3,7 +3,7 @@ using UnityEngine;
 public class checkpoint : MonoBehaviour {
     public Vector3 check_pos;
     public Quaternion check_rot;
-    bool deg=true;
+    bool ilk_giris=true;
 	// Use this for initialization
 	void Start () {
 	
@@ -21,11 +21,11 @@ public class checkpoint : MonoBehaviour {
         {
             // The colour change and sound happen only on the first entry, but the position and
             // rotation are saved on every entry.
-            if (deg)
+            if (ilk_giris)
             {
                 this.transform.GetChild(0).GetChild(1).GetComponent<Renderer>().materials[1].color = Color.white;
                 this.transform.GetComponent<AudioSource>().Play();
-                deg = false;
+                ilk_giris = false;
             }
             check_pos.x = this.transform.position.x;
             check_pos.y = this.transform.position.y;

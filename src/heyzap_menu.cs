@@ -36,7 +36,7 @@ public class heyzap_menu : MonoBehaviour
                 HZVideoAd.Fetch();
                 // It retries only once, after two seconds; if the ad is still unavailable it just
                 // fetches again.
-                StartCoroutine(reklamlar2());
+                StartCoroutine(video_tekrar());
             }
         }
     }
@@ -52,12 +52,12 @@ public class heyzap_menu : MonoBehaviour
             else
             {
                 HZInterstitialAd.Fetch();
-                StartCoroutine(reklamlar3());
+                StartCoroutine(gecis_tekrar());
             }
         }
     }
 
-    IEnumerator reklamlar2()
+    IEnumerator video_tekrar()
     {
         yield return sure2;
 
@@ -71,7 +71,7 @@ public class heyzap_menu : MonoBehaviour
         }
     }
 
-    IEnumerator reklamlar3()
+    IEnumerator gecis_tekrar()
     {
         yield return sure2;
 
