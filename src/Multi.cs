@@ -131,8 +131,7 @@ public class Multi : MonoBehaviour, RealTimeMultiplayerListener
     {
         List<Participant> Katilimcilar= PlayGamesPlatform.Instance.RealTime.GetConnectedParticipants();
         Katilimcilar.Remove(PlayGamesPlatform.Instance.RealTime.GetSelf());
-        Participant digerOyuncuu = Katilimcilar[0];
-        return digerOyuncuu;
+        return Katilimcilar[0];
     }
     public Participant Oyuncu(string KatilimciID)
     {
@@ -155,7 +154,7 @@ public class Multi : MonoBehaviour, RealTimeMultiplayerListener
                 Kulanici.GetChild(0).GetComponent<Text>().text = Social.localUser.userName;
 
                 
-              StartCoroutine(Asycron());
+              StartCoroutine(ResimBekle());
 
                 Haber.text = "Giris Yapildi";
 
@@ -174,7 +173,7 @@ public class Multi : MonoBehaviour, RealTimeMultiplayerListener
     /// The avatar can still be null right after sign-in, so the coroutine retries every 0.1 s until
     /// it is available.
     /// </summary>
-    IEnumerator Asycron()
+    IEnumerator ResimBekle()
     {
         yield return new WaitForSeconds(0.1f);
 
@@ -184,7 +183,7 @@ public class Multi : MonoBehaviour, RealTimeMultiplayerListener
         }
         else
         {
-          StartCoroutine(Asycron());
+          StartCoroutine(ResimBekle());
         }
         
     }
@@ -451,7 +450,7 @@ public class Multi : MonoBehaviour, RealTimeMultiplayerListener
         if (Okunan == 't')
         {
             float baslamaBayragıSec = System.BitConverter.ToSingle(data, 1);
-            float oElvanKacKere = System.BitConverter.ToSingle(data, 5);
+            float geceGunduz = System.BitConverter.ToSingle(data, 5);
             float havayıDegıstır = System.BitConverter.ToSingle(data, 9);
 
             // Start-mode values 0, 1 and 2 are stored under "bayrak" in PlayerPrefs, which OnColl
@@ -514,14 +513,14 @@ public class Multi : MonoBehaviour, RealTimeMultiplayerListener
             // Day/night and weather use exact float comparisons against small whole numbers. A
             // value outside those cases leaves the previous sahne_ayarlar flags as they were
             // before multiplayermod runs.
-            if (oElvanKacKere == 0f)
+            if (geceGunduz == 0f)
             {
                 Camera.main.GetComponent<sahne_ayarlar>().gunduz = false;
                 Camera.main.GetComponent<sahne_ayarlar>().gece = true;
 
             }
 
-            if (oElvanKacKere == 1f)
+            if (geceGunduz == 1f)
             {
 
                 Camera.main.GetComponent<sahne_ayarlar>().gunduz = true;

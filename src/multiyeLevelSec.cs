@@ -26,7 +26,7 @@ public class multiyeLevelSec : MonoBehaviour
 
     private bool once = true;
     private float zaman = 30;
-    private int leveel;
+    private int level;
     private float oyuntipi = 0;
     private float gecegunduz = 1;
     private float havadurumu = 0;
@@ -178,16 +178,16 @@ public class multiyeLevelSec : MonoBehaviour
     public void Changee()
     {
 
-        leveel = Random.Range(0,3);
+        level = Random.Range(0,3);
         if (oyuntipi == 2)
         {
-            leveel = 3;
+            level = 3;
         }
 
 
-        Leveller.GetChild(leveel).gameObject.SetActive(true);
+        Leveller.GetChild(level).gameObject.SetActive(true);
         Birinci = GameObject.FindGameObjectWithTag("birinci").transform;
-        Birinci.GetComponent<CokOyuncuHaraket>().AcilacakLevel(leveel);
+        Birinci.GetComponent<CokOyuncuHaraket>().AcilacakLevel(level);
         Birinci.GetComponent<CokOyuncuHaraket>().OyunTipiYolla(oyuntipi, gecegunduz, havadurumu);
         if(oyuntipi ==0)
         {
