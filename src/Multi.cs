@@ -450,7 +450,7 @@ public class Multi : MonoBehaviour, RealTimeMultiplayerListener
         if (Okunan == 't')
         {
             float baslamaBayragıSec = System.BitConverter.ToSingle(data, 1);
-            float geceGunduz = System.BitConverter.ToSingle(data, 5);
+            float oElvanKacKere = System.BitConverter.ToSingle(data, 5);
             float havayıDegıstır = System.BitConverter.ToSingle(data, 9);
 
             // Start-mode values 0, 1 and 2 are stored under "bayrak" in PlayerPrefs, which OnColl
@@ -513,14 +513,14 @@ public class Multi : MonoBehaviour, RealTimeMultiplayerListener
             // Day/night and weather use exact float comparisons against small whole numbers. A
             // value outside those cases leaves the previous sahne_ayarlar flags as they were
             // before multiplayermod runs.
-            if (geceGunduz == 0f)
+            if (oElvanKacKere == 0f)
             {
                 Camera.main.GetComponent<sahne_ayarlar>().gunduz = false;
                 Camera.main.GetComponent<sahne_ayarlar>().gece = true;
 
             }
 
-            if (geceGunduz == 1f)
+            if (oElvanKacKere == 1f)
             {
 
                 Camera.main.GetComponent<sahne_ayarlar>().gunduz = true;
